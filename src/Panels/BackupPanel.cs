@@ -6,7 +6,7 @@ using RalraRex.Controls;
 using GetText;
 using RalraRex.InterApp.Remoting.ClientServer;
 using RalraRex.Properties;
-using RalraRex.InterApp.Remoting.RemotedObjects.RemoteCommands;
+using static RalraRex.InterApp.Remoting.RemotedObjects.RemoteCommands;
 using RalraRex.Brands;
 
 namespace RalraRex.Panels

@@ -7,7 +7,7 @@ using RalraRex.Controls.SkinV2;
 using RalraRex.Globals;
 using RalraRex.InterApp;
 using RalraRex.InterApp.Remoting.ClientServer;
-using RalraRex.InterApp.Remoting.ClientServer.SafeClientCommands;
+using static RalraRex.InterApp.Remoting.ClientServer.SafeClientCommands;
 using RalraRex.Popups;
 using RalraRex.Properties;
 using RalraRex.ResourceLimits;
@@ -16,6 +16,7 @@ using RalraRex.UserSettings;
 using RalraRex.Utilities;
 using GetText;
 using SharedStack.GlobalSettings;
+using Settings = SharedStack.GlobalSettings.Settings;
 
 namespace RalraRex.Panels
 {

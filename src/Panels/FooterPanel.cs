@@ -13,7 +13,6 @@ using SharedStack.Utilities;
 using SharedStack.GlobalSettings;
 using RalraRex.Drawing;
 using RalraRex.Utilities;
-using RalraRex.Settings;
 using RalraRex.Controls;
 using SharedStack.BackupRestore;
 using RalraRex.Windows;

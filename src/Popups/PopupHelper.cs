@@ -5,6 +5,7 @@ using RalraRex.Brands;
 using RalraRex.Properties;
 using RalraRex.Utilities;
 using SharedStack.GlobalSettings;
+using Settings = SharedStack.GlobalSettings.Settings;
 using System.Drawing;
 using SharedStack.Controls.SkinV2.Utils;
 

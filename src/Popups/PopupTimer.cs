@@ -1,5 +1,6 @@
 using System;
 using SharedStack.GlobalSettings;
+using Settings = SharedStack.GlobalSettings.Settings;
 using System.Timers;
 using RalraRex.Brands;
 using SharedStack.Controls.SkinV2.Utils;

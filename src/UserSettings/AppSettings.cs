@@ -12,6 +12,7 @@ using RalraRex.Utilities;
 using GetText;
 using GetText.Events;
 using SharedStack.GlobalSettings;
+using Settings = SharedStack.GlobalSettings.Settings;
 using SharedStack.Reseller;
 
 #endregion
