@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GetText;
-using RalraRex.Brands;
 using RalraRex.Utilities;
 using SharedStack.GlobalSettings;
 
@@ -29,8 +28,6 @@ namespace RalraRex.Scheduling
                 daysFlowLayoutPanel.Controls.Add( cb );
             }
             timePicker.Value = DateTime.Today.AddHours( 12 );
-            if ( Brand.appIcon != null )
-                Icon = Brand.appIcon;
             initText();
             EventHandler relabel = ( s, e ) => { initText(); };
             L.LocaleChanged += relabel;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using EvveLio.DataTransfer;
 using GetText;
-using RalraRex.Brands;
 using RalraRex.DatabaseV2;
 using RalraRex.Models;
 using RalraRex.Utilities;
@@ -28,8 +27,6 @@ namespace RalraRex.UserSettings
         public BackupSelectionForm()
         {
             InitializeComponent();
-            if ( Brand.appIcon != null )
-                Icon = Brand.appIcon;
             initText();
             EventHandler relabel = ( s, e ) => { initText(); };
             L.LocaleChanged += relabel;
