@@ -91,5 +91,15 @@ namespace RalraRex.Tests
                 Assert.Equal( 2, e.Split( '|' ).Length );
             }
         }
+
+        [Fact]
+        public void DisplayVersionDropsZeroPaddingAndThePartnerSegment()
+        {
+            // Version is "1.4.001.018" for partner 1; the display form parses each segment and
+            // zeroes the third.
+            RalraRex.Brands.Brand.partnerId = 1;
+            Assert.Equal( "1.4.001.018", AppInfo.Version );
+            Assert.Equal( "1.4.0.18", AppInfo.displayVersion );
+        }
     }
 }

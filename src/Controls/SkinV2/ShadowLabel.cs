@@ -23,6 +23,9 @@ namespace RalraRex.Controls.SkinV2
         private Size _scaledTextBoundary = Size.Empty;
         private float _scaleTextMaxSize, _scaleTextMinSize;
         private Font drawFont;
+        // Whether drawFont was made here (a scaled font) and so is disposed here; otherwise it is
+        // the control's (possibly inherited) Font, which belongs to others.
+        private bool ownsDrawFont;
 
         public ShadowLabel()
         {
@@ -74,9 +77,10 @@ namespace RalraRex.Controls.SkinV2
 
         private void resetFont()
         {
-            if( drawFont != null && drawFont != Font )
+            if( drawFont != null && ownsDrawFont )
                 drawFont.Dispose();
             drawFont = null;
+            ownsDrawFont = false;
         }
 
         private StringFormat format()
@@ -119,6 +123,7 @@ namespace RalraRex.Controls.SkinV2
                     if( size <= min || ( need.Width <= room.Width && need.Height <= room.Height ) )
                     {
                         drawFont = f;
+                        ownsDrawFont = true;
                         break;
                     }
                     f.Dispose();
@@ -133,6 +138,13 @@ namespace RalraRex.Controls.SkinV2
             SizeF s = measure( currentFont(), int.MaxValue );
             int extra = _drawShadow ? 1 : 0;
             return new Size( (int)Math.Ceiling( s.Width ) + Padding.Horizontal + extra, (int)Math.Ceiling( s.Height ) + Padding.Vertical + extra );
+        }
+
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing )
+                resetFont();
+            base.Dispose( disposing );
         }
 
         protected override void OnPaint( PaintEventArgs e )
