@@ -26,7 +26,9 @@ namespace RalraRex.Popups.Dialogs
         {
             InitializeComponent();
             daysLeft = Settings.cachedSettings.TrialDaysLeft;
-            upgradeButton.buttonStyle = Brand.adConfig.upgradePopupButtonStyle;
+            // The designer's green stays when the brand sets no upgrade button style.
+            if( Brand.adConfig.upgradePopupButtonStyle != null )
+                upgradeButton.buttonStyle = Brand.adConfig.upgradePopupButtonStyle;
             initText();
             EventHandler onLocale = ( s, e ) => initText();
             L.LocaleChanged += onLocale;
