@@ -1,4 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using RalraRex.DatabaseV2;
+using RalraRex.Models;
+using RalraRex.UserSettings;
+using SharedStack.GlobalSettings;
 using RalraRex.Scheduling;
 using Xunit;
 
@@ -60,6 +67,81 @@ namespace RalraRex.Tests
                 b.setFromStateString( "garbage" );
                 Assert.Equal( "False|22:15|06:30", b.getStateString() );
             }
+        }
+
+        private static T find<T>( Control parent, string name ) where T : Control
+        {
+            return (T) parent.Controls.Find( name, true )[0];
+        }
+
+        [Fact]
+        public void SelectionDialogSavesWhatIsCheckedAndReopensWithIt()
+        {
+            string home = Environment.GetFolderPath( Environment.SpecialFolder.UserProfile );
+            string dir = Path.Combine( home, "RalraRexSelectionTest" );
+            string file = Path.Combine( dir, "a.txt" );
+            Directory.CreateDirectory( Path.Combine( dir, "sub" ) );
+            File.WriteAllText( file, "a" );
+            try
+            {
+                using ( var fb = new FileBrowserStatePersistence() )
+                    StatePersistence.setStatePersistence( fb );
+                Settings.SetValue( Settings.SettingKey.BackupSelectionType, "auto" );
+                using ( var form = new BackupSelectionForm() )
+                {
+                    form.Show();
+                    TreeNode homeNode = find<TreeView>( form, "selectionTreeView" ).Nodes.Find( home, false )[0];
+                    homeNode.Expand();
+                    TreeNode dirNode = homeNode.Nodes.Find( dir, false )[0];
+                    dirNode.Checked = true;
+                    dirNode.Expand();
+                    dirNode.Nodes.Find( file, false )[0].Checked = false;
+                    find<Button>( form, "okButton" ).PerformClick();
+                }
+                Dictionary<string, bool> saved = StatePersistence.getSelection();
+                Assert.True( saved[dir] );
+                Assert.False( saved[file] );
+                Assert.Equal( "manual", Settings.GetSetting( Settings.SettingKey.BackupSelectionType ).value );
+
+                using ( var form = new BackupSelectionForm() )
+                {
+                    form.Show();
+                    TreeNode homeNode = find<TreeView>( form, "selectionTreeView" ).Nodes.Find( home, false )[0];
+                    homeNode.Expand();
+                    TreeNode dirNode = homeNode.Nodes.Find( dir, false )[0];
+                    dirNode.Expand();
+                    Assert.True( dirNode.Checked );
+                    Assert.True( dirNode.Nodes.Find( Path.Combine( dir, "sub" ), false )[0].Checked );
+                    Assert.False( dirNode.Nodes.Find( file, false )[0].Checked );
+                    // Cancel keeps the saved selection.
+                    dirNode.Checked = false;
+                    find<Button>( form, "cancelButton" ).PerformClick();
+                }
+                Assert.Equal( saved, StatePersistence.getSelection() );
+            }
+            finally
+            {
+                Directory.Delete( dir, true );
+            }
+        }
+
+        [Fact]
+        public void AdvancedScheduleDialogSavesDaysAndTimes()
+        {
+            Settings.SetValue( Settings.SettingKey.DayOfWeek, "Friday" );
+            Settings.SetValue( Settings.SettingKey.stackAdvancedScheduleXML, AdvancedBackupScheduling.toXml( new[] { TimeSpan.FromHours( 3 ) } ) );
+            using ( var form = new AdvancedScheduleSettings() )
+            {
+                form.Show();
+                Assert.True( find<CheckBox>( form, "FridayCheckBox" ).Checked );
+                find<CheckBox>( form, "MondayCheckBox" ).Checked = true;
+                find<DateTimePicker>( form, "timePicker" ).Value = DateTime.Today.AddHours( 1 );
+                find<Button>( form, "addButton" ).PerformClick();
+                find<Button>( form, "okButton" ).PerformClick();
+            }
+            Assert.Equal( "Monday,Friday", Settings.GetSetting( Settings.SettingKey.DayOfWeek ).value );
+            Assert.Equal( new[] { TimeSpan.FromHours( 1 ), TimeSpan.FromHours( 3 ) },
+                AdvancedBackupScheduling.parseTimes( Settings.GetSetting( Settings.SettingKey.stackAdvancedScheduleXML ).value ) );
         }
     }
 }
