@@ -13,6 +13,8 @@ namespace RalraRex.UserSettings.Panels
         public SchedulingPanel()
         {
             InitializeComponent();
+            // Mono's table layout gives auto-size columns no width for controls spanning columns.
+            foreach (Control c in fastTableLayoutPanel4.Controls) fastTableLayoutPanel4.SetColumnSpan(c, 1);
             initText();
             // Subscribed for the panel's lifetime so captions follow language changes.
             L.LocaleChanged += (s, e) => { this.initText(); };
