@@ -73,7 +73,8 @@ namespace RalraRex
                 ServerStore.updateDevice( userId, deviceId, new Dictionary<string, string> {
                     { "ComputerSourceID", deviceId }, { "ComputerIdentity", deviceId },
                     { "winimo_deviceName", hostname ?? "" }, { "device_type", "Desktop" },
-                    { "PrimaryComputer", first.ToString() }, { "DeviceLicenceExpired", false.ToString() } } );
+                    { "PrimaryComputer", first.ToString() }, { "DeviceLicenceExpired", false.ToString() },
+                    { "BackupFileCount", "0" }, { "BackupSpaceUsed", "0" }, { "LastBackupTime", "0" } } );
             }
 
             writeCredentials( new Dictionary<string, string> {
@@ -105,6 +106,8 @@ namespace RalraRex
             credentials["token"] = token;
             credentials["partner_id"] = partnerId.ToString( CultureInfo.InvariantCulture );
             writeCredentials( credentials );
+            // Marks the credentials as upgraded, so that OneTimeUpdates asks no new token again.
+            KVStore.SetValue( KVStore.KVKey.CREDENTIALS_VERSION, "true" );
         }
 
         public int getInvitesRemaining()

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Threading;
 using PELSAREXBackup.Utilities;
 using RalraRex.Utilities;
+using SharedStack.GlobalSettings;
 
 namespace RalraRex
 {
@@ -22,21 +23,18 @@ namespace RalraRex
     ///   accounts/ID/devices/DEVICE/debug.txt          telemetry items
     ///   push/USER_ID/*.msg                            push messages waiting for the user
     /// </summary>
-    internal static partial class ServerStore
+    internal static class ServerStore
     {
         internal const int TrialDays = 30;
 
         private static readonly object _lock = new object();
-
-        static partial void readConfiguredRoot( ref string root );
 
         /// <summary>The store folder: the ServerStorePath setting, else Server beside the app.</summary>
         internal static string root
         {
             get
             {
-                string path = null;
-                readConfiguredRoot( ref path );
+                string path = Settings.GetSetting( Settings.SettingKey.ServerStorePath ).value;
                 return string.IsNullOrEmpty( path ) ? Path.Combine( SystemInfo.getAppPath(), "Server" ) : path;
             }
         }
@@ -98,6 +96,13 @@ namespace RalraRex
                 account["FileSizeLimitUpgradeableTo"] = ( 10L << 30 ).ToString( CultureInfo.InvariantCulture );
                 account["Currency"] = "$";
                 account["ExternalDriveLicences"] = "0";
+                foreach( string name in new[] { "UnlimitedPlan", "BusinessAccount", "AccountDeleted", "HourlyBackup",
+                    "AutoVideoBackup", "NetworkBackup", "HasMaxFileSizeUpgrade" } )
+                    account[name] = false.ToString();
+                account["AllowBackupCompleteReport"] = true.ToString();
+                account["DiscountEligibility"] = "0";
+                account["RenewalDiscountEligibilty"] = "0";
+                account["PoweredBy"] = "";
                 writeValues( Path.Combine( accountDir( userId ), "account.txt" ), account );
 
                 accounts[account["username"].ToLowerInvariant()] = userId;
