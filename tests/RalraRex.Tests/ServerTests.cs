@@ -60,15 +60,16 @@ namespace RalraRex.Tests
         }
 
         [Fact]
-        public void CallsNeedCurrentCredentials()
+        public void TokenUpgradeRenewsTheCredentialsAndCallsNeedThem()
         {
             signIn();
             KVStore.SetValue( KVStore.KVKey.CREDENTIALS_VERSION, "" );
             string old = File.ReadAllText( MPBClient.credentialsPath );
+            // The one-time token upgrade renews the token once.
+            RalraRex.OneTime.OneTimeUpdates.runOneTimeUpdates();
+            Assert.Equal( "true", KVStore.GetValue( KVStore.KVKey.CREDENTIALS_VERSION ).Value );
             using( MPBClient client = new MPBClient() )
             {
-                client.getNewToken( 1 );
-                Assert.Equal( "true", KVStore.GetValue( KVStore.KVKey.CREDENTIALS_VERSION ).Value );
                 Assert.Equal( 3, client.getInvitesRemaining() );
                 File.WriteAllText( MPBClient.credentialsPath, old );
                 Assert.Equal( "Your sign-in is no longer valid. Please sign in again.",
