@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using RalraRex.DatabaseV2;
+using RalraRex.Brands;
 using RalraRex.Models;
 using RalraRex.UserSettings;
+using RalraRex.UserSettings.Panels;
 using SharedStack.GlobalSettings;
 using RalraRex.Scheduling;
 using Xunit;
@@ -142,6 +144,41 @@ namespace RalraRex.Tests
             Assert.Equal( "Monday,Friday", Settings.GetSetting( Settings.SettingKey.DayOfWeek ).value );
             Assert.Equal( new[] { TimeSpan.FromHours( 1 ), TimeSpan.FromHours( 3 ) },
                 AdvancedBackupScheduling.parseTimes( Settings.GetSetting( Settings.SettingKey.stackAdvancedScheduleXML ).value ) );
+        }
+
+        [Fact]
+        public void SettingsDialogOpensFirstPageAndOkSavesAChange()
+        {
+            if ( Brand.adConfig == null )
+                Brand.adConfig = new AdConfig( true, true, true, true, true, true, true, true, true );
+            Settings.SetValue( Settings.SettingKey.UserFileExclusions, "tmp" );
+            Settings.SetValue( Settings.SettingKey.PauseBackupOnBattery, "False" );
+            using ( var form = (AppSettings) Activator.CreateInstance( typeof( AppSettings ), true ) )
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.IsType<GeneralPanel>( form.CurrentPanel.Panel );
+                TreeView menu = find<TreeView>( form, "menuTreeView" );
+
+                // A change and Cancel: nothing is written and no prompt stops the close.
+                menu.SelectedNode = menu.Nodes[6];
+                find<CheckBox>( form, "powerSaveCheckBox" ).Checked = true;
+                find<Button>( form, "cancelButton" ).PerformClick();
+                Assert.True( form.IsDisposed || !form.Visible );
+            }
+            Assert.Equal( "False", Settings.GetSetting( Settings.SettingKey.PauseBackupOnBattery ).value );
+
+            using ( var form = (AppSettings) Activator.CreateInstance( typeof( AppSettings ), true ) )
+            {
+                form.Show();
+                TreeView menu = find<TreeView>( form, "menuTreeView" );
+                menu.SelectedNode = menu.Nodes[3];
+                Assert.IsType<FileTypesPanel>( form.CurrentPanel.Panel );
+                find<TextBox>( form, "fileExtensionsTextBox" ).Text = "tmp, .iso";
+                find<Button>( form, "okButton" ).PerformClick();
+            }
+            Assert.Equal( "tmp,iso", Settings.GetSetting( Settings.SettingKey.UserFileExclusions ).value );
+            Assert.Equal( "tmp,iso", Settings.cachedSettings.UserFileExclusions );
         }
     }
 }
