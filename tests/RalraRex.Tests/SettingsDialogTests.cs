@@ -1,14 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
-using RalraRex.DatabaseV2;
 using RalraRex.Brands;
+using RalraRex.DatabaseV2;
 using RalraRex.Models;
+using RalraRex.Scheduling;
 using RalraRex.UserSettings;
 using RalraRex.UserSettings.Panels;
 using SharedStack.GlobalSettings;
-using RalraRex.Scheduling;
 using Xunit;
 
 namespace RalraRex.Tests
@@ -153,6 +154,7 @@ namespace RalraRex.Tests
                 Brand.adConfig = new AdConfig( true, true, true, true, true, true, true, true, true );
             Settings.SetValue( Settings.SettingKey.UserFileExclusions, "tmp" );
             Settings.SetValue( Settings.SettingKey.PauseBackupOnBattery, "False" );
+            // The constructor is private (showSingleInstance shows it modally), hence reflection.
             using ( var form = (AppSettings) Activator.CreateInstance( typeof( AppSettings ), true ) )
             {
                 form.Show();
@@ -179,6 +181,45 @@ namespace RalraRex.Tests
             }
             Assert.Equal( "tmp,iso", Settings.GetSetting( Settings.SettingKey.UserFileExclusions ).value );
             Assert.Equal( "tmp,iso", Settings.cachedSettings.UserFileExclusions );
+        }
+
+        // Presses a button of the next message box (Mono's is a form of its own) from a timer.
+        private static void answerNextMessageBox( string answer )
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += ( s, e ) =>
+            {
+                foreach ( Form f in Application.OpenForms.Cast<Form>().Where( f => f.GetType().Name.Contains( "MessageBox" ) ).ToList() )
+                    foreach ( Button b in f.Controls.OfType<Button>().Where( b => b.Text.Replace( "&", "" ) == answer ) )
+                    {
+                        timer.Dispose();
+                        b.PerformClick();
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ClosingWithUnsavedChangesAsksAndYesDiscardsThem()
+        {
+            if ( Brand.adConfig == null )
+                Brand.adConfig = new AdConfig( true, true, true, true, true, true, true, true, true );
+            Settings.SetValue( Settings.SettingKey.PauseBackupOnBattery, "False" );
+            using ( var form = (AppSettings) Activator.CreateInstance( typeof( AppSettings ), true ) )
+            {
+                form.Show();
+                TreeView menu = find<TreeView>( form, "menuTreeView" );
+                menu.SelectedNode = menu.Nodes[6];
+                find<CheckBox>( form, "powerSaveCheckBox" ).Checked = true;
+                answerNextMessageBox( "No" );
+                form.Close();
+                Assert.True( form.Visible );
+                answerNextMessageBox( "Yes" );
+                form.Close();
+                Assert.True( form.IsDisposed || !form.Visible );
+            }
+            Assert.Equal( "False", Settings.GetSetting( Settings.SettingKey.PauseBackupOnBattery ).value );
         }
     }
 }
