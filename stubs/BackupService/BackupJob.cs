@@ -315,7 +315,7 @@ namespace BackupService
             {
                 return true;
             }
-            return copy.size != file.Length || Math.Abs( ( copy.modified_utc - file.LastWriteTimeUtc ).TotalSeconds ) >= 1;
+            return copy.size != file.Length || Math.Abs( ( copy.modified_utc.ToUniversalTime() - file.LastWriteTimeUtc ).TotalSeconds ) >= 1;
         }
 
         private static CounterType kindOf( FileInfo file )
