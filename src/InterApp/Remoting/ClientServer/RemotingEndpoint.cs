@@ -3,6 +3,7 @@ using System.Collections;
 using System.Globalization;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Remoting.Lifetime;
 using System.Runtime.Serialization.Formatters;
 using RalraRex.Utilities;
 using SharedStack.GlobalSettings;
@@ -19,6 +20,7 @@ namespace RalraRex.InterApp.Remoting.ClientServer
         public const string commandsUri = "RemoteCommands";
         public const string backupProgressUri = "RemoteBackupProgress";
 
+        private static readonly TimeSpan clientLeaseTime = TimeSpan.FromDays( 3650 );
         private static readonly object _lock = new object();
         private static TcpChannel _channel;
 
@@ -51,6 +53,9 @@ namespace RalraRex.InterApp.Remoting.ClientServer
         /// Registers this process's channel once: the service listens on listenPort, a client
         /// passes 0 and gets a free port on which the service calls its event handlers back.
         /// Both sides accept any serializable type (TypeFilterLevel.Full), as the handlers need.
+        /// A client's objects that the service holds (its event handlers' targets, such as the
+        /// main form) get a lease of ten years, so that they are not disconnected after five quiet
+        /// minutes (Mono expires a zero lease at once, so "no lease" can't be asked for).
         /// </summary>
         public static void registerChannel( int listenPort )
         {
@@ -59,6 +64,17 @@ namespace RalraRex.InterApp.Remoting.ClientServer
                 if( _channel != null )
                 {
                     return;
+                }
+                if( listenPort == 0 )
+                {
+                    try
+                    {
+                        LifetimeServices.LeaseTime = clientLeaseTime;
+                    }
+                    catch( Exception ex )
+                    {
+                        Logger.logException( ex, Logger.LogFile.Remoting );
+                    }
                 }
                 BinaryServerFormatterSinkProvider serverProvider = new BinaryServerFormatterSinkProvider();
                 serverProvider.TypeFilterLevel = TypeFilterLevel.Full;
