@@ -41,7 +41,7 @@ namespace RalraRex.Panels
             completeLabel.text = L._("Your Restore is Complete");
             // filesComplete is passed twice: once to pick the singular or plural form, once as
             // {0}.
-            statsLabel.text = L._p(statsMessage, filesComplete, filesComplete, bytesComplete);
+            statsLabel.text = L._p(statsMessage, filesComplete, filesComplete, Utilities.Converters.autoConvertBytes(bytesComplete));
         }
 
         public void setStats(RestoreProgress progress)
@@ -64,7 +64,7 @@ namespace RalraRex.Panels
                 return;
             }
            
-            statsLabel.text = L._p(statsMessage, filesComplete, filesComplete, bytesComplete);
+            statsLabel.text = L._p(statsMessage, filesComplete, filesComplete, Utilities.Converters.autoConvertBytes(bytesComplete));
         }
     }
 }
