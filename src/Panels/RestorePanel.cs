@@ -208,10 +208,13 @@ namespace RalraRex.Panels
                 progress.restoreComplete = true;
                 progress.endTime = DateTime.UtcNow;
                 restoreProgressPanel.updateProgress( progress );
-                restoreCompletePanel.setStats( progress );
 
                 restoring = false;
-                UIThread.run( this, delegate { showOnly( restoreCompletePanel ); } );
+                UIThread.run( this, delegate
+                {
+                    restoreCompletePanel.setStats( progress );
+                    showOnly( restoreCompletePanel );
+                } );
             }
             catch( AbortException e )
             {
