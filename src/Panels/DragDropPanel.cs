@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using GetText;
+using PELSAREXBackup.Request;
 using PELSAREXBackup.Request.RequestObjects;
 using RalraRex.Utilities;
 using SharedStack.GlobalSettings;
@@ -137,7 +138,7 @@ namespace RalraRex.Panels
         /// <summary>
         /// Runs on its own thread. Folders are uploaded with everything below them. A trial
         /// account is checked against its limit before each file; the backup stats the limit is
-        /// read from grow with every stored file.
+        /// read from are brought up to date after every stored file.
         /// </summary>
         private void upload( object dropped )
         {
@@ -167,11 +168,15 @@ namespace RalraRex.Panels
 
                 using( MPBClient client = new MPBClient() )
                 {
+                    // The device's stored files by path, so that the stats written after each
+                    // upload are the device's totals, as the backup service records them.
                     string deviceId = client.deviceId;
                     Dictionary<string, long> stored = new Dictionary<string, long>();
+                    long storedBytes = 0;
                     foreach( FileDetail detail in client.getDeviceFiles( deviceId ) )
                     {
                         stored[detail.path] = detail.size;
+                        storedBytes += detail.size;
                     }
 
                     foreach( string file in files )
@@ -189,18 +194,33 @@ namespace RalraRex.Panels
                         showProgress( filesDone, files.Count, bytesDone, totalBytes, file );
                         try
                         {
-                            FileDetail detail = client.uploadFile( deviceId, Path.GetFullPath( file ) );
-                            recordUpload( stored, detail );
+                            FileDetail detail = client.uploadFile( deviceId, file );
+                            long previousSize;
+                            if( stored.TryGetValue( detail.path, out previousSize ) )
+                            {
+                                storedBytes -= previousSize;
+                            }
+                            stored[detail.path] = detail.size;
+                            storedBytes += detail.size;
+                            Settings.SetValue( Settings.SettingKey.BackupFileCount, stored.Count.ToString( CultureInfo.InvariantCulture ) );
+                            Settings.SetValue( Settings.SettingKey.BackupSpaceUsed, storedBytes.ToString( CultureInfo.InvariantCulture ) );
+
                             bytesDone += detail.size;
                             filesDone++;
                         }
-                        catch( Exception e ) when( e is IOException || e is UnauthorizedAccessException )
+                        catch( Exception e ) when( e is IOException || e is UnauthorizedAccessException || e is GridException )
                         {
+                            // A file that went away or can't be read is skipped; the drop as a
+                            // whole then counts as failed.
                             Logger.logException( e, Logger.LogFile.UI );
+                            result = UploadResult.Failed;
                         }
                     }
 
-                    client.recordBackupStats( deviceId, Settings.cachedSettings.BackupFileCount, Settings.cachedSettings.BackupSpaceUsed, Settings.cachedSettings.LastBackupTime );
+                    if( filesDone > 0 )
+                    {
+                        client.recordBackupStats( deviceId, stored.Count, storedBytes, Settings.cachedSettings.LastBackupTime );
+                    }
                 }
             }
             catch( Exception e )
@@ -228,22 +248,6 @@ namespace RalraRex.Panels
             {
                 raise( DragDropOperationComplete );
             }
-        }
-
-        /// <summary>
-        /// Counts a stored file into the backup stats: a path stored before only changes the
-        /// space used by the difference in size.
-        /// </summary>
-        private static void recordUpload( Dictionary<string, long> stored, FileDetail detail )
-        {
-            long previousSize;
-            bool known = stored.TryGetValue( detail.path, out previousSize );
-            stored[detail.path] = detail.size;
-
-            long fileCount = Settings.cachedSettings.BackupFileCount + ( known ? 0 : 1 );
-            long spaceUsed = Settings.cachedSettings.BackupSpaceUsed + detail.size - previousSize;
-            Settings.SetValue( Settings.SettingKey.BackupFileCount, fileCount.ToString( CultureInfo.InvariantCulture ) );
-            Settings.SetValue( Settings.SettingKey.BackupSpaceUsed, spaceUsed.ToString( CultureInfo.InvariantCulture ) );
         }
 
         private void showProgress( long filesDone, long totalFiles, long bytesDone, long totalBytes, string file )
