@@ -46,6 +46,9 @@ namespace RalraRex.Panels
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.dragDropPanel);
+            this.AutoSize = true;
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.MinimumSize = new System.Drawing.Size(600, 235);
             this.Name = "DragDropPanelContainer";
             this.Size = new System.Drawing.Size(589, 260);
             this.ResumeLayout(false);

@@ -152,6 +152,9 @@ namespace RalraRex.Panels
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.fastTableLayoutPanel1);
+            this.AutoSize = true;
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.MinimumSize = new System.Drawing.Size(600, 235);
             this.Name = "RestorePanel";
             this.Size = new System.Drawing.Size(589, 490);
             this.fastTableLayoutPanel1.ResumeLayout(false);

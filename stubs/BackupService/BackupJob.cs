@@ -194,13 +194,14 @@ namespace BackupService
         }
 
         /// <summary>
-        /// The files below every checked path of the selection ("auto": Documents and Desktop),
-        /// leaving out what lies below a path the selection unchecks.
+        /// The files below every checked path of the selection (anything but "manual", as the
+        /// Backup Selection page reads it: Documents and Desktop), leaving out what lies below a
+        /// path the selection unchecks.
         /// </summary>
         private static IEnumerable<FileInfo> selectedFiles()
         {
             Dictionary<string, bool> states = new Dictionary<string, bool>();
-            if( Settings.cachedSettings.BackupSelectionType == "auto" )
+            if( Settings.cachedSettings.BackupSelectionType != "manual" )
             {
                 states[Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments )] = true;
                 states[Environment.GetFolderPath( Environment.SpecialFolder.Desktop )] = true;

@@ -130,15 +130,16 @@ namespace RalraRex.Popups.Dialogs {
         private void button_MouseClick (object sender, MouseEventArgs e) {
             if (e.Button == MouseButtons.Left) {
                 if (string.IsNullOrEmpty (buttonLink)) {
-                    Dispose ();
+                    Close ();
                     return;
                 }
 
-                // The page is opened asynchronously, and the dialog is disposed right away without
-                // waiting for it.
+                // The page is opened asynchronously, and the dialog is closed right away without
+                // waiting for it. Closing (not disposing) ends ShowDialog cleanly, and the caller's
+                // using disposes it.
                 Website.LaunchWebsiteAsync (buttonLink);
 
-                Dispose ();
+                Close ();
             }
         }
     }

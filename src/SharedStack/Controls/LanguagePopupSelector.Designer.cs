@@ -20,7 +20,7 @@ namespace SharedStack.Controls
             //
             // comboBox
             //
-            this.comboBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.comboBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
             this.comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox.Location = new System.Drawing.Point( 0, 0 );
             this.comboBox.Margin = new System.Windows.Forms.Padding( 0 );
