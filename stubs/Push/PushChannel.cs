@@ -16,7 +16,7 @@ namespace PushService
         private readonly Action<string> _received;
         private readonly Timer _timer;
         private readonly object _lock = new object();
-        private bool _closed;
+        private volatile bool _closed;
 
         private PushChannel( string folder, Action<string> received, int intervalMs )
         {
@@ -65,13 +65,14 @@ namespace PushService
             }
         }
 
+        /// <summary>
+        /// Stops the polling without waiting for a message being handed over: its handler may be
+        /// waiting on the thread that closes the channel.
+        /// </summary>
         public void Dispose()
         {
-            lock( _lock )
-            {
-                _closed = true;
-                _timer.Dispose();
-            }
+            _closed = true;
+            _timer.Dispose();
         }
     }
 }

@@ -1,15 +1,201 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RalraRex.Brands;
+using RalraRex.InterApp.Remoting.ClientServer;
+using RalraRex.InterApp.Remoting.RemotedObjects;
+using RalraRex.Models;
+using RalraRex.DatabaseV2;
 using RalraRex.Popups;
+using RalraRex.Popups.Dialogs;
+using RalraRex.Utilities;
+using SharedStack.GlobalSettings;
 using Xunit;
 
 namespace RalraRex.Tests
 {
-    public class StartTests
+    /// <summary>
+    /// The program as ValvaRo.exe joins it: the brand, MainForm with its views, remoting clients
+    /// and push listener, the start path and its popups.
+    /// </summary>
+    [Collection( "App" )]
+    public class StartTests : IClassFixture<BackupServiceFixture>
     {
+        internal static void brand()
+        {
+            // Clients left connected by other tests would not signal a new MainForm.
+            SingleInstanceClients.stopAllClients();
+            Brand.appName = "BeldaTia Backup";
+            Brand.appIcon = SystemIcons.Application;
+            Brand.websiteUrl = "productsite.example";
+            Brand.partnerId = 1;
+            Brand.appLogo = Brand.LogoWithName = Brand.congratsPopupSideImage = new Bitmap( 10, 10 );
+            Brand.adConfig = new AdConfig( true, true, true, true, true, true, true, true, true );
+        }
+
+        private static void pump( Func<bool> condition )
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds( 30 );
+            while( !condition() )
+            {
+                Assert.True( DateTime.UtcNow < end, "timed out" );
+                Application.DoEvents();
+                Thread.Sleep( 20 );
+            }
+        }
+
+        private static T field<T>( object o, string name )
+        {
+            return (T)o.GetType().GetField( name, BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( o );
+        }
+
+        private static void click( MainForm form, NavButtons button )
+        {
+            typeof( MainForm ).GetMethod( "navigation1_NavButtonClicked", BindingFlags.NonPublic | BindingFlags.Instance )
+                .Invoke( form, new object[] { null, new NavButtonClickedEventArgs( button ) } );
+        }
+
+        [Fact]
+        public void BackupButtonStartsFromHomeShowsProgressAndHomeGetsTheNewCounts()
+        {
+            brand();
+            string folder = Path.Combine( SystemInfo.getAppPath(), "StartTests", Guid.NewGuid().ToString( "N" ) );
+            Directory.CreateDirectory( folder );
+            for( int i = 0; i < 25; i++ )
+                File.WriteAllText( Path.Combine( folder, i + ".txt" ), "file " + i );
+            using( FileBrowserStatePersistence fb = new FileBrowserStatePersistence() )
+            {
+                fb.setDirCheckState( folder, true );
+                StatePersistence.setStatePersistence( fb );
+            }
+            // No automatic first backup and no congratulations dialog: the test drives the backup.
+            Settings.SetValue( Settings.SettingKey.local_firstBackupRun, "True" );
+            Settings.SetValue( Settings.SettingKey.BackupFileSizePopupShown, "True" );
+
+            using( MainForm form = new MainForm( true ) )
+            {
+                form.Show();
+                pump( () => form.view == MainForm.VIEWS.BACKUP_HOME && field<RemoteCommands>( form, "_remoteCommands" ) != null );
+
+                // Idle and away from home: the button only goes home.
+                click( form, NavButtons.DRAGDROP );
+                click( form, NavButtons.BACKUP );
+                Assert.Equal( MainForm.VIEWS.BACKUP_HOME, form.view );
+                Assert.Equal( RemoteCommands.BackupState.Idle, SafeClientCommands.getBackupState() );
+
+                // Idle at home: the button starts a backup, and the view follows it to progress.
+                click( form, NavButtons.BACKUP );
+                pump( () => form.view == MainForm.VIEWS.BACKUP_PROGRESS );
+
+                // Running: the button shows the progress view from anywhere.
+                click( form, NavButtons.RESTORE );
+                Assert.Equal( MainForm.VIEWS.RESTORE, form.view );
+                click( form, NavButtons.BACKUP );
+                Assert.Equal( MainForm.VIEWS.BACKUP_PROGRESS, form.view );
+
+                // At the end the view goes home with the imported counts.
+                pump( () => form.view == MainForm.VIEWS.BACKUP_HOME );
+                Controls.SkinV2.ShadowLabel caption = field<Controls.SkinV2.ShadowLabel>( field<Panels.BackupHomePanel>( form, "backupHomePanel" ), "captionLabel" );
+                long stored;
+                using( MPBClient client = new MPBClient() )
+                    stored = client.getDeviceFiles( BackupServiceFixture.deviceId ).Count;
+                Assert.True( stored >= 25 );
+                pump( () => caption.text.StartsWith( string.Format( "You have {0:N0} files backed up", stored ) ) );
+                Assert.Equal( stored, Settings.cachedSettings.BackupFileCount );
+            }
+        }
+
+        [Fact]
+        public void PushUpgradeMessageImportsTheAccount()
+        {
+            brand();
+            Settings.SetValue( Settings.SettingKey.local_firstBackupRun, "True" );
+            Assert.True( Settings.isTrial );
+            using( MainForm form = new MainForm( true ) )
+            {
+                form.Show();
+                pump( () => form.view == MainForm.VIEWS.BACKUP_HOME );
+                ServerStore.setAccountValue( "remoting@example.test", Settings.SettingKey.HourlyBackup.ToString(), "True" );
+                string dir = ServerStore.pushDir( Settings.cachedSettings.UserID );
+                Directory.CreateDirectory( dir );
+                File.WriteAllText( Path.Combine( dir, "up.tmp" ), "type=upgrade\nupgrade_type=oem_computer_upgraded\n" );
+                File.Move( Path.Combine( dir, "up.tmp" ), Path.Combine( dir, "up.msg" ) );
+                pump( () => Settings.cachedSettings.HourlyBackup );
+            }
+            ServerStore.setAccountValue( "remoting@example.test", Settings.SettingKey.HourlyBackup.ToString(), "False" );
+        }
+
+        [Fact]
+        public void ManualBackupOfATrialAtItsLimitShowsTheUpgradePopupAndStops()
+        {
+            brand();
+            Assert.True( Settings.isTrial && Settings.cachedSettings.PrimaryComputer );
+            string limit = Settings.cachedSettings.ResourceLimitAsBytes.ToString();
+            string used = Settings.GetSetting( Settings.SettingKey.BackupSpaceUsed ).value;
+            Assert.True( PopupHelper.runManualBackupStartedPopups() );
+
+            Settings.SetValue( Settings.SettingKey.BackupSpaceUsed, limit );
+            string shown = null;
+            using( System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 } )
+            {
+                timer.Tick += ( s, e ) =>
+                {
+                    GenericUpgradePopup popup = Application.OpenForms.OfType<GenericUpgradePopup>().FirstOrDefault();
+                    if( popup != null )
+                    {
+                        shown = popup.Controls.Find( "h1Label", true ).Cast<Controls.SkinV2.ShadowLabel>().First().text;
+                        popup.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    Assert.False( PopupHelper.runManualBackupStartedPopups() );
+                }
+                finally
+                {
+                    Settings.SetValue( Settings.SettingKey.BackupSpaceUsed, used );
+                }
+            }
+            Assert.Equal( "To Backup More Files...", shown );
+        }
+
+        [Fact]
+        public void StartWithoutCredentialsStartsTheSignupWizardAndExits()
+        {
+            string cred = Path.Combine( SystemInfo.getAppPath(), "Config", "api.cred" );
+            string saved = cred + ".saved";
+            File.Copy( cred, saved, true );
+            File.Delete( cred );
+            try
+            {
+                ProcessStartInfo start = new ProcessStartInfo( "mono", "\"" + Path.Combine( SystemInfo.getAppPath(), "ValvaRo.exe" ) + "\" windowlaunch" );
+                start.UseShellExecute = false;
+                start.RedirectStandardError = true;
+                using( Process app = Process.Start( start ) )
+                {
+                    string err = app.StandardError.ReadToEnd();
+                    Assert.True( app.WaitForExit( 60000 ) );
+                    Assert.Equal( 0, app.ExitCode );
+                    Assert.Contains( "Signup Wizard.exe", err );
+                }
+                Assert.False( File.Exists( cred ) );
+            }
+            finally
+            {
+                File.Copy( saved, cred, true );
+            }
+        }
+
         [Fact]
         public void PreSignupRotationSignalsWhenItsPopupsHaveClosed()
         {
-            RalraRex.Brands.Brand.appName = "BeldaTia Backup";
+            brand();
             PreSignupRotation.popupDisplayMilliseconds = 700;
             PreSignupRotation rotation = new PreSignupRotation( true, "http://www.productsite.example/signup" );
             Assert.False( rotation.popupsdone.WaitOne( 300 ) );

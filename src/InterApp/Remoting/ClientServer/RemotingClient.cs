@@ -58,9 +58,14 @@ namespace RalraRex.InterApp.Remoting.ClientServer
             }
         }
 
+        /// <summary>
+        /// Ends the connecting and forgets the proxy, so a later connect starts afresh and raises
+        /// Connected again.
+        /// </summary>
         public void stop()
         {
             _stopping = true;
+            remoteObject = null;
         }
 
         private void connectLoop()
