@@ -66,7 +66,7 @@ namespace RalraRex.Tests
             brand();
             string folder = Path.Combine( SystemInfo.getAppPath(), "StartTests", Guid.NewGuid().ToString( "N" ) );
             Directory.CreateDirectory( folder );
-            for( int i = 0; i < 25; i++ )
+            for( int i = 0; i < 40; i++ )
                 File.WriteAllText( Path.Combine( folder, i + ".txt" ), "file " + i );
             using( FileBrowserStatePersistence fb = new FileBrowserStatePersistence() )
             {
@@ -104,7 +104,7 @@ namespace RalraRex.Tests
                 long stored;
                 using( MPBClient client = new MPBClient() )
                     stored = client.getDeviceFiles( BackupServiceFixture.deviceId ).Count;
-                Assert.True( stored >= 25 );
+                Assert.True( stored >= 40 );
                 pump( () => caption.text.StartsWith( string.Format( "You have {0:N0} files backed up", stored ) ) );
                 Assert.Equal( stored, Settings.cachedSettings.BackupFileCount );
             }
