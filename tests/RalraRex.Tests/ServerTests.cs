@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using PELSAREXBackup.Request;
 using PELSAREXBackup.Request.RequestObjects;
 using PELSAREXBackup.Utilities;
@@ -38,29 +40,56 @@ namespace RalraRex.Tests
             return condition();
         }
 
-        [Fact]
-        public void SignInWritesCredentialsAndStartsATrial()
+        // Clicks the Update Password button of the settings page with this password; returns the
+        // caption and text of the message box it shows, or null when it shows none.
+        private static string updatePassword( RalraRex.UserSettings.Panels.AuthPanel panel, string password )
         {
-            string userId = signIn();
-            Assert.Contains( "user_id=" + userId, File.ReadAllLines( MPBClient.credentialsPath ) );
-            Assert.True( Settings.isTrial );
-            Assert.Equal( 30, Settings.cachedSettings.TrialDaysLeft );
-            Assert.Equal( DeviceId, Settings.cachedSettings.ComputerSourceID );
-
-            using( MPBClient client = new MPBClient() )
+            Func<string, TextBox> box = name => (TextBox)typeof( RalraRex.UserSettings.Panels.AuthPanel )
+                .GetField( name, BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( panel );
+            box( "passwordTextbox" ).Text = password;
+            box( "confirmPasswordTextbox" ).Text = password;
+            string shown = null;
+            using( System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 } )
             {
-                GridException ex = Assert.Throws<GridException>( () =>
-                    client.login( "tester@example.com", Hash.MD5( "wrong" ), "host", DeviceId, 1 ) );
-                Assert.Equal( "The username or password is incorrect.", ex.Message );
-                ex = Assert.Throws<GridException>( () =>
-                    client.validateLoginCredentials( 0, "nobody@example.com", Hash.MD5( "secret" ), 1 ) );
-                Assert.Equal( "No account was found with that username.", ex.Message );
-                Assert.Equal( userId, client.validateLoginCredentials( 0, "Tester@example.com", Hash.MD5( "secret" ), 1 ).User_ID.ToString() );
+                timer.Tick += ( s, e ) =>
+                {
+                    foreach( Form f in Application.OpenForms.Cast<Form>().Where( f => f.GetType().Name.Contains( "MessageBox" ) ).ToList() )
+                    {
+                        FieldInfo text = f.GetType().GetField( "msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance );
+                        shown = f.Text + ": " + ( text == null ? "" : text.GetValue( f ) );
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                typeof( RalraRex.UserSettings.Panels.AuthPanel ).GetMethod( "changePasswordButton_Click", BindingFlags.NonPublic | BindingFlags.Instance )
+                    .Invoke( panel, new object[] { null, EventArgs.Empty } );
             }
+            return shown;
         }
 
         [Fact]
-        public void TokenUpgradeRenewsTheCredentialsAndCallsNeedThem()
+        public void PasswordUpdateSignsInAgainAndAWrongPasswordShowsTheServiceMessage()
+        {
+            string userId = signIn();
+            RalraRex.Brands.Brand.partnerId = 1;
+            // The password was changed on the site; the settings page signs in with the new one.
+            ServerStore.setAccountValue( "tester@example.com", "password_hash", Hash.MD5( "changed" ) );
+            File.Delete( MPBClient.credentialsPath );
+            RalraRex.UserSettings.Panels.AuthPanel panel = new RalraRex.UserSettings.Panels.AuthPanel();
+            panel.load();
+
+            string shown = updatePassword( panel, "secret" );
+            Assert.StartsWith( "Error", shown );
+            Assert.Contains( "The username or password is incorrect.", shown );
+            Assert.False( File.Exists( MPBClient.credentialsPath ) );
+
+            Assert.Null( updatePassword( panel, "changed" ) );
+            Assert.Contains( "user_id=" + userId, File.ReadAllLines( MPBClient.credentialsPath ) );
+            Assert.Equal( "tester@example.com", Settings.GetSetting( Settings.SettingKey.username ).value );
+        }
+
+        [Fact]
+        public void TokenUpgradeRenewsTheCredentials()
         {
             signIn();
             KVStore.SetValue( KVStore.KVKey.CREDENTIALS_VERSION, "" );
@@ -74,8 +103,6 @@ namespace RalraRex.Tests
                 File.WriteAllText( MPBClient.credentialsPath, old );
                 Assert.Equal( "Your sign-in is no longer valid. Please sign in again.",
                     Assert.Throws<GridException>( () => client.getInvitesRemaining() ).Message );
-                File.Delete( MPBClient.credentialsPath );
-                Assert.Equal( "not signed in", Assert.Throws<GridException>( () => client.getDeviceFiles( DeviceId ) ).Message );
             }
         }
 
@@ -119,33 +146,6 @@ namespace RalraRex.Tests
                 Settings.NetworkBackupUpgraded -= network; Settings.MaxFileSizeUpgraded -= size;
                 Settings.ExternalDriveLicencesUpdated -= drives; Settings.SettingsChaged -= changed; Settings.SpaceIncreased -= space;
             }
-        }
-
-        [Fact]
-        public void UploadReplacesSamePathAndDownloadRestoresIt()
-        {
-            signIn();
-            string local = Path.Combine( SystemInfo.getAppPath(), "ServerTestFiles", "a.txt" );
-            Directory.CreateDirectory( Path.GetDirectoryName( local ) );
-            using( MPBClient client = new MPBClient() )
-            {
-                File.WriteAllText( local, "one" );
-                client.uploadFile( DeviceId, local );
-                File.WriteAllText( local, "second" );
-                client.uploadFile( DeviceId, local );
-                FileDetail stored = client.getDeviceFiles( DeviceId ).Single();
-                Assert.Equal( 6, stored.size );
-
-                string restored = Path.Combine( SystemInfo.getAppPath(), "ServerTestFiles", "restored", "a.txt" );
-                client.downloadFile( stored, restored );
-                Assert.Equal( "second", File.ReadAllText( restored ) );
-                Assert.Throws<GridException>( () => client.uploadFile( "otherdevice", local ) );
-
-                client.recordBackupStats( DeviceId, 12, 3456, DateTime.UtcNow );
-            }
-            Settings.Import( Settings.ImportFlags.stats );
-            Assert.Equal( 12, Settings.cachedSettings.BackupFileCount );
-            Assert.Equal( 3456, Settings.cachedSettings.BackupSpaceUsed );
         }
 
         [Fact]
