@@ -13,7 +13,7 @@ namespace RalraRex
         public string pop_link { get; private set; }
         public bool branded_popups { get; private set; }
 
-        public static string configPath
+        private static string configPath
         {
             get { return Path.Combine( Path.Combine( SystemInfo.getAppPath(), "Config" ), "affiliate.conf" ); }
         }

@@ -9,7 +9,7 @@ namespace RalraRex.InterApp
     /// </summary>
     public static class ServiceStarter
     {
-        public const string serviceName = "RalraRex";
+        private const string serviceName = "RalraRex";
         private static readonly TimeSpan startTimeout = TimeSpan.FromSeconds( 30 );
 
         /// <summary>

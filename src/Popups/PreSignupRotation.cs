@@ -22,7 +22,7 @@ namespace RalraRex.Popups
         /// <summary>
         /// How long each popup stays up before the next one replaces it.
         /// </summary>
-        public static int popupDisplayMilliseconds = 30 * 1000;
+        internal static int popupDisplayMilliseconds = 30 * 1000;
 
         private readonly bool fromPopup;
         private readonly string signupLink;

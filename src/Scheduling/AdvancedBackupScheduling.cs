@@ -15,7 +15,7 @@ namespace RalraRex.Scheduling
     public static class AdvancedBackupScheduling
     {
         /// <summary>Returned when nothing is scheduled; callers test its year (9999).</summary>
-        public static readonly DateTime NotScheduled = new DateTime( 9999, 12, 31, 0, 0, 0, DateTimeKind.Utc );
+        private static readonly DateTime NotScheduled = new DateTime( 9999, 12, 31, 0, 0, 0, DateTimeKind.Utc );
 
         /// <summary>
         /// The next start after nowUtc in UTC (at or after nowUtc when includeNow is set), or

@@ -20,7 +20,7 @@ namespace BackupService
     /// <summary>
     /// Copies the selected files that are new or changed into the store of the online service
     /// stand-in under this device, keeping the progress object current and honouring pause,
-    /// resume and stop. Commands change the state under one lock; the backup runs on its own thread.
+    /// resume and stop. Commands are decided under one lock; the backup runs on its own thread.
     /// </summary>
     internal class BackupJob
     {
@@ -36,7 +36,7 @@ namespace BackupService
         private readonly RemoteBackupProgress _progress;
         private readonly int _fileDelay;
         private readonly object _lock = new object();
-        private Thread _worker;
+        private bool _running;
 
         public BackupJob( RemoteCommands commands, RemoteBackupProgress progress, int fileDelay )
         {
@@ -48,40 +48,51 @@ namespace BackupService
         public void onCommand( SafeClientCommands.COMMAND command )
         {
             Logger.logMessage( "command received: " + command, Logger.LogFile.Service );
+            BackupState? next = null;
+            Thread worker = null;
             lock( _lock )
             {
                 BackupState state = _commands.backupState;
                 switch( command )
                 {
                     case SafeClientCommands.COMMAND.BACKUP:
-                        if( _worker == null || !_worker.IsAlive )
+                        if( !_running )
                         {
+                            _running = true;
                             _progress.reset();
-                            _commands.backupState = BackupState.InProgress;
-                            _worker = new Thread( run );
-                            _worker.IsBackground = true;
-                            _worker.Start();
+                            next = BackupState.InProgress;
+                            worker = new Thread( run );
+                            worker.IsBackground = true;
                         }
                         break;
                     case SafeClientCommands.COMMAND.PAUSE_BACKUP:
                         if( state == BackupState.InProgress )
                         {
-                            _commands.backupState = BackupState.Paused;
+                            next = BackupState.Paused;
                         }
                         break;
                     case SafeClientCommands.COMMAND.RESUME_BACKUP:
                         if( state == BackupState.Paused )
                         {
-                            _commands.backupState = BackupState.InProgress;
+                            next = BackupState.InProgress;
                         }
                         break;
                     case SafeClientCommands.COMMAND.STOP_BACKUP:
                         if( state == BackupState.InProgress || state == BackupState.Paused )
                         {
-                            _commands.backupState = BackupState.Stopped;
+                            next = BackupState.Stopped;
                         }
                         break;
                 }
+            }
+            // The state change calls the app's handlers back, so it happens outside the lock.
+            if( next.HasValue )
+            {
+                _commands.backupState = next.Value;
+            }
+            if( worker != null )
+            {
+                worker.Start();
             }
         }
 
@@ -130,9 +141,10 @@ namespace BackupService
             }
             finally
             {
+                _commands.backupState = BackupState.Idle;
                 lock( _lock )
                 {
-                    _commands.backupState = BackupState.Idle;
+                    _running = false;
                 }
             }
         }
@@ -196,14 +208,20 @@ namespace BackupService
         /// <summary>
         /// The files below every checked path of the selection (anything but "manual", as the
         /// Backup Selection page reads it: Documents and Desktop), leaving out what lies below a
-        /// path the selection unchecks.
+        /// path the selection unchecks, and the app's own folder and the store.
         /// </summary>
         private static IEnumerable<FileInfo> selectedFiles()
         {
             Dictionary<string, bool> states = new Dictionary<string, bool>();
             if( Settings.cachedSettings.BackupSelectionType != "manual" )
             {
-                states[Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments )] = true;
+                string documents = Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments );
+                // Mono answers the home folder for MyDocuments; the Documents folder lies in it.
+                if( documents == Environment.GetFolderPath( Environment.SpecialFolder.UserProfile ) )
+                {
+                    documents = Path.Combine( documents, "Documents" );
+                }
+                states[documents] = true;
                 states[Environment.GetFolderPath( Environment.SpecialFolder.Desktop )] = true;
             }
             else
@@ -214,6 +232,12 @@ namespace BackupService
                 }
             }
             HashSet<string> excludedPaths = new HashSet<string>( states.Where( s => !s.Value ).Select( s => s.Key ) );
+            excludedPaths.Add( normalize( SystemInfo.getAppPath() ) );
+            string store = Settings.GetSetting( Settings.SettingKey.ServerStorePath ).value;
+            if( store.Length > 0 )
+            {
+                excludedPaths.Add( normalize( store ) );
+            }
             HashSet<string> seen = new HashSet<string>();
             foreach( string root in states.Where( s => s.Value && s.Key.Length > 0 ).Select( s => s.Key ) )
             {
@@ -274,7 +298,9 @@ namespace BackupService
         {
             try
             {
-                return Path.GetFullPath( path ).TrimEnd( Path.DirectorySeparatorChar );
+                string full = Path.GetFullPath( path );
+                string trimmed = full.TrimEnd( Path.DirectorySeparatorChar );
+                return trimmed.Length > 0 ? trimmed : Path.GetPathRoot( full );
             }
             catch( Exception )
             {

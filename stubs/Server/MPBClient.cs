@@ -73,7 +73,7 @@ namespace RalraRex
                 ServerStore.updateDevice( userId, deviceId, new Dictionary<string, string> {
                     { "ComputerSourceID", deviceId }, { "ComputerIdentity", deviceId },
                     { "winimo_deviceName", hostname ?? "" }, { "device_type", "Desktop" },
-                    { "PrimaryComputer", first.ToString() }, { "DeviceLicenceExpired", false.ToString() },
+                    { "PrimaryComputer", first.ToString() },
                     { "BackupFileCount", "0" }, { "BackupSpaceUsed", "0" }, { "LastBackupTime", "0" } } );
             }
 
@@ -131,9 +131,25 @@ namespace RalraRex
                 "FileSizeLimit", "FileSizeLimitUpgradeableTo", "AllowBackupCompleteReport", "PoweredBy" };
             Dictionary<string, string> values = pick( account, names );
 
+            bool trial;
+            double expiry = expiryOf( account, out trial );
+            DateTime now = DateTime.UtcNow;
+            values["LicenceExpiry"] = expiry > 0 ? ( (long)expiry ).ToString( CultureInfo.InvariantCulture ) : "";
+            values["licence_days_remaining"] = expiry > 0
+                ? ( (int)Math.Floor( ( expiry.Timestamp().Date - now.Date ).TotalDays ) ).ToString( CultureInfo.InvariantCulture ) : "";
+            values["HasActiveSubscription"] = ( !trial && expiry > now.Timestamp() ).ToString();
+            return values;
+        }
+
+        /// <summary>
+        /// When the account's licence ends (unix seconds; 0 for none): a trial's comes from the day
+        /// the account was made.
+        /// </summary>
+        private static double expiryOf( Dictionary<string, string> account, out bool trial )
+        {
             string plan;
             account.TryGetValue( "LICENCE_PLAN_NAME", out plan );
-            bool trial = ( plan ?? "" ).ToLowerInvariant().Contains( "trial" );
+            trial = ( plan ?? "" ).ToLowerInvariant().Contains( "trial" );
             double expiry = 0;
             string text;
             if( trial )
@@ -145,20 +161,28 @@ namespace RalraRex
             {
                 double.TryParse( text, NumberStyles.Float, CultureInfo.InvariantCulture, out expiry );
             }
-            DateTime now = DateTime.UtcNow;
-            values["LicenceExpiry"] = expiry > 0 ? ( (long)expiry ).ToString( CultureInfo.InvariantCulture ) : "";
-            values["licence_days_remaining"] = expiry > 0
-                ? ( (int)Math.Floor( ( expiry.Timestamp().Date - now.Date ).TotalDays ) ).ToString( CultureInfo.InvariantCulture ) : "";
-            values["HasActiveSubscription"] = ( !trial && expiry > now.Timestamp() ).ToString();
-            return values;
+            return expiry;
         }
 
-        /// <summary>The signed-in device's name, type, ids and standing, by setting name.</summary>
+        private static bool licenceExpired( Dictionary<string, string> account )
+        {
+            bool trial;
+            double expiry = expiryOf( account, out trial );
+            return expiry > 0 && expiry <= DateTime.UtcNow.Timestamp();
+        }
+
+        /// <summary>
+        /// The signed-in device's name, type, ids and standing, by setting name; its licence has
+        /// expired when the account's has.
+        /// </summary>
         public Dictionary<string, string> getDeviceSettings()
         {
-            Dictionary<string, string> device = ServerStore.readDevice( signedInUserId(), requireDevice( deviceId ) );
-            return pick( device, new[] { "winimo_deviceName", "device_type", "ComputerSourceID", "ComputerIdentity",
-                "PrimaryComputer", "DeviceLicenceExpired" } );
+            string userId = signedInUserId();
+            Dictionary<string, string> device = ServerStore.readDevice( userId, requireDevice( deviceId ) );
+            Dictionary<string, string> values = pick( device, new[] { "winimo_deviceName", "device_type", "ComputerSourceID", "ComputerIdentity",
+                "PrimaryComputer" } );
+            values["DeviceLicenceExpired"] = licenceExpired( ServerStore.readAccount( userId ) ).ToString();
+            return values;
         }
 
         /// <summary>The signed-in device's backup figures, as recordBackupStats left them.</summary>
@@ -218,10 +242,17 @@ namespace RalraRex
             File.SetLastWriteTimeUtc( localPath, file.modified_utc );
         }
 
-        /// <summary>Stores a copy of the local file for the device; the same path again replaces it.</summary>
+        /// <summary>
+        /// Stores a copy of the local file for the device; the same path again replaces it. An
+        /// expired licence, or a trial whose stored bytes reach its space, stores nothing.
+        /// </summary>
         public FileDetail uploadFile( string deviceId, string localPath )
         {
-            string dir = ServerStore.deviceDir( signedInUserId(), requireDevice( deviceId ) );
+            string userId = signedInUserId();
+            string dir = ServerStore.deviceDir( userId, requireDevice( deviceId ) );
+            Dictionary<string, string> account = ServerStore.readAccount( userId );
+            if( licenceExpired( account ) )
+                throw new GridException( "Your licence has expired. Renew it to back up more files." );
             FileInfo info = new FileInfo( localPath );
             if( !info.Exists )
                 throw new GridException( "The file " + localPath + " does not exist." );
@@ -232,6 +263,14 @@ namespace RalraRex
 
             lock( _filesLock )
             {
+                bool trial;
+                expiryOf( account, out trial );
+                long limit;
+                string text;
+                if( trial && account.TryGetValue( "ResourceLimitAsBytes", out text )
+                    && long.TryParse( text, NumberStyles.Integer, CultureInfo.InvariantCulture, out limit ) && limit > 0
+                    && readFiles( dir ).Sum( f => f.size ) >= limit )
+                    throw new GridException( "Your trial's backup space is full. Upgrade to back up more files." );
                 string files = Path.Combine( dir, "files" );
                 Directory.CreateDirectory( files );
                 string tmp = Path.Combine( files, detail.file_id + "." + Guid.NewGuid().ToString( "N" ) + ".tmp" );

@@ -149,6 +149,18 @@ namespace RalraRex.Tests
         }
 
         [Fact]
+        public void ImportOfAnEndedTrialMarksTheDeviceLicenceExpired()
+        {
+            signIn();
+            Assert.False( Settings.cachedSettings.DeviceLicenceExpired );
+            ServerStore.setAccountValue( "tester@example.com", "trial_start", DateTime.UtcNow.AddDays( -31 ).Timestamp().ToString( System.Globalization.CultureInfo.InvariantCulture ) );
+            Settings.Import( Settings.ImportFlags.all );
+            Assert.True( Settings.isTrial );
+            Assert.True( Settings.cachedSettings.TrialDaysLeft < 0 );
+            Assert.True( Settings.cachedSettings.DeviceLicenceExpired );
+        }
+
+        [Fact]
         public void DriveArrivalSendsTheDriveList()
         {
             string userId = signIn();

@@ -135,8 +135,7 @@ namespace RalraRex.Popups.Dialogs {
                 }
 
                 // The page is opened asynchronously, and the dialog is closed right away without
-                // waiting for it. Closing (not disposing) ends ShowDialog cleanly, and the caller's
-                // using disposes it.
+                // waiting for it.
                 Website.LaunchWebsiteAsync (buttonLink);
 
                 Close ();

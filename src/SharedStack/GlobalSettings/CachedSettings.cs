@@ -16,7 +16,7 @@ namespace SharedStack.GlobalSettings
         /// <summary>
         /// Under this share of the space limit left, the account is low on backup space.
         /// </summary>
-        public const double LowSpaceFraction = 0.10;
+        private const double LowSpaceFraction = 0.10;
 
         private readonly Dictionary<string, string> _values;
 

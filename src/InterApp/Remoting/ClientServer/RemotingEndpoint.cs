@@ -16,7 +16,7 @@ namespace RalraRex.InterApp.Remoting.ClientServer
     /// </summary>
     public static class RemotingEndpoint
     {
-        public const int defaultPort = 8733;
+        private const int defaultPort = 8733;
         public const string commandsUri = "RemoteCommands";
         public const string backupProgressUri = "RemoteBackupProgress";
 
