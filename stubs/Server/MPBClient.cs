@@ -164,10 +164,8 @@ namespace RalraRex
             return expiry;
         }
 
-        private static bool licenceExpired( Dictionary<string, string> account )
+        private static bool expired( double expiry )
         {
-            bool trial;
-            double expiry = expiryOf( account, out trial );
             return expiry > 0 && expiry <= DateTime.UtcNow.Timestamp();
         }
 
@@ -181,7 +179,8 @@ namespace RalraRex
             Dictionary<string, string> device = ServerStore.readDevice( userId, requireDevice( deviceId ) );
             Dictionary<string, string> values = pick( device, new[] { "winimo_deviceName", "device_type", "ComputerSourceID", "ComputerIdentity",
                 "PrimaryComputer" } );
-            values["DeviceLicenceExpired"] = licenceExpired( ServerStore.readAccount( userId ) ).ToString();
+            bool trial;
+            values["DeviceLicenceExpired"] = expired( expiryOf( ServerStore.readAccount( userId ), out trial ) ).ToString();
             return values;
         }
 
@@ -251,7 +250,8 @@ namespace RalraRex
             string userId = signedInUserId();
             string dir = ServerStore.deviceDir( userId, requireDevice( deviceId ) );
             Dictionary<string, string> account = ServerStore.readAccount( userId );
-            if( licenceExpired( account ) )
+            bool trial;
+            if( expired( expiryOf( account, out trial ) ) )
                 throw new GridException( "Your licence has expired. Renew it to back up more files." );
             FileInfo info = new FileInfo( localPath );
             if( !info.Exists )
@@ -263,13 +263,12 @@ namespace RalraRex
 
             lock( _filesLock )
             {
-                bool trial;
-                expiryOf( account, out trial );
+                List<FileDetail> list = readFiles( dir );
                 long limit;
                 string text;
                 if( trial && account.TryGetValue( "ResourceLimitAsBytes", out text )
                     && long.TryParse( text, NumberStyles.Integer, CultureInfo.InvariantCulture, out limit ) && limit > 0
-                    && readFiles( dir ).Sum( f => f.size ) >= limit )
+                    && list.Sum( f => f.size ) >= limit )
                     throw new GridException( "Your trial's backup space is full. Upgrade to back up more files." );
                 string files = Path.Combine( dir, "files" );
                 Directory.CreateDirectory( files );
@@ -277,7 +276,6 @@ namespace RalraRex
                 File.Copy( path, tmp );
                 ServerStore.replace( tmp, Path.Combine( files, detail.file_id ) );
 
-                List<FileDetail> list = readFiles( dir );
                 list.RemoveAll( f => f.file_id == detail.file_id );
                 list.Add( detail );
                 string xmlTmp = Path.Combine( dir, "files." + Guid.NewGuid().ToString( "N" ) + ".tmp" );
