@@ -150,8 +150,7 @@ namespace RalraRex.Tests
         [Fact]
         public void SettingsDialogOpensFirstPageAndOkSavesAChange()
         {
-            if ( Brand.adConfig == null )
-                Brand.adConfig = new AdConfig( true, true, true, true, true, true, true, true, true );
+            StartTests.brand();
             Settings.SetValue( Settings.SettingKey.UserFileExclusions, "tmp" );
             Settings.SetValue( Settings.SettingKey.PauseBackupOnBattery, "False" );
             // The constructor is private (showSingleInstance shows it modally), hence reflection.
@@ -203,8 +202,7 @@ namespace RalraRex.Tests
         [Fact]
         public void ClosingWithUnsavedChangesAsksAndYesDiscardsThem()
         {
-            if ( Brand.adConfig == null )
-                Brand.adConfig = new AdConfig( true, true, true, true, true, true, true, true, true );
+            StartTests.brand();
             Settings.SetValue( Settings.SettingKey.PauseBackupOnBattery, "False" );
             using ( var form = (AppSettings) Activator.CreateInstance( typeof( AppSettings ), true ) )
             {

@@ -21,10 +21,7 @@ namespace RalraRex.Tests
         public SkinTests()
         {
             L.setLanguage( "en" );
-            Brand.partnerId = 1;
-            Brand.websiteUrl = "productsite.example";
-            if( Brand.adConfig == null )
-                Brand.adConfig = new AdConfig( true, true, true, true, true, true, true, true, true );
+            StartTests.brand();
         }
 
         private static T find<T>( Control parent, string name ) where T : Control

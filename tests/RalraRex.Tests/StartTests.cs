@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using RalraRex.Brands;
 using RalraRex.InterApp.Remoting.ClientServer;
@@ -28,8 +27,6 @@ namespace RalraRex.Tests
     {
         internal static void brand()
         {
-            // Clients left connected by other tests would not signal a new MainForm.
-            SingleInstanceClients.stopAllClients();
             Brand.appName = "BeldaTia Backup";
             Brand.appIcon = SystemIcons.Application;
             Brand.websiteUrl = "productsite.example";
@@ -40,13 +37,21 @@ namespace RalraRex.Tests
 
         private static void pump( Func<bool> condition )
         {
-            DateTime end = DateTime.UtcNow.AddSeconds( 30 );
-            while( !condition() )
-            {
-                Assert.True( DateTime.UtcNow < end, "timed out" );
-                Application.DoEvents();
-                Thread.Sleep( 20 );
-            }
+            RemotingTests.waitFor( () => { Application.DoEvents(); return condition(); } );
+        }
+
+        /// <summary>
+        /// The main window as the app shows it, without the automatic first backup of a trial.
+        /// </summary>
+        private static MainForm showMainForm()
+        {
+            brand();
+            // Clients left connected by other tests would not signal a new MainForm.
+            SingleInstanceClients.stopAllClients();
+            Settings.SetValue( Settings.SettingKey.local_firstBackupRun, "True" );
+            MainForm form = new MainForm( true );
+            form.Show();
+            return form;
         }
 
         private static T field<T>( object o, string name )
@@ -63,7 +68,6 @@ namespace RalraRex.Tests
         [Fact]
         public void BackupButtonStartsFromHomeShowsProgressAndHomeGetsTheNewCounts()
         {
-            brand();
             string folder = Path.Combine( SystemInfo.getAppPath(), "StartTests", Guid.NewGuid().ToString( "N" ) );
             Directory.CreateDirectory( folder );
             for( int i = 0; i < 40; i++ )
@@ -73,13 +77,11 @@ namespace RalraRex.Tests
                 fb.setDirCheckState( folder, true );
                 StatePersistence.setStatePersistence( fb );
             }
-            // No automatic first backup and no congratulations dialog: the test drives the backup.
-            Settings.SetValue( Settings.SettingKey.local_firstBackupRun, "True" );
+            // No congratulations dialog: the test drives the backup.
             Settings.SetValue( Settings.SettingKey.BackupFileSizePopupShown, "True" );
 
-            using( MainForm form = new MainForm( true ) )
+            using( MainForm form = showMainForm() )
             {
-                form.Show();
                 pump( () => form.view == MainForm.VIEWS.BACKUP_HOME && field<RemoteCommands>( form, "_remoteCommands" ) != null );
 
                 // Idle and away from home: the button only goes home.
@@ -113,12 +115,9 @@ namespace RalraRex.Tests
         [Fact]
         public void PushUpgradeMessageImportsTheAccount()
         {
-            brand();
-            Settings.SetValue( Settings.SettingKey.local_firstBackupRun, "True" );
             Assert.True( Settings.isTrial );
-            using( MainForm form = new MainForm( true ) )
+            using( MainForm form = showMainForm() )
             {
-                form.Show();
                 pump( () => form.view == MainForm.VIEWS.BACKUP_HOME );
                 ServerStore.setAccountValue( "remoting@example.test", Settings.SettingKey.HourlyBackup.ToString(), "True" );
                 string dir = ServerStore.pushDir( Settings.cachedSettings.UserID );
