@@ -44,6 +44,7 @@ namespace RalraRex
 		private PushListener _pushListener;
 		private RalraRex.Popups.PopupTimer _popupTimer;
 		public static bool startbackup;
+		private bool loaded;
 		private System.ComponentModel.IContainer components;
 		private Navigation navigation1;
 		private RalraRex.Panels.FooterPanel footerPanel1;
@@ -150,6 +151,10 @@ namespace RalraRex
 		/// </summary>
 		private void MainForm_Load(object sender, EventArgs e)
 		{
+			// Mono raises Load again each time the handle is re-created (ShowInTaskbar on reopen).
+			if(loaded)
+				return;
+			loaded = true;
 			try
 			{
 				Logger.logMessage("setting thread priority", Logger.LogFile.Main);

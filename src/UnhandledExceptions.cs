@@ -17,7 +17,9 @@ namespace RalraRex
         public static void handleException(object sender, UnhandledExceptionEventArgs e)
         {
             LoggerM.logException((Exception)e.ExceptionObject, MPCBClient.Utilities.LoggerM.LogFile.Exceptions);
-            Environment.Exit(0);
+            // One raised while the process already exits (a finalizer's) must not start a second exit.
+            if (!Environment.HasShutdownStarted)
+                Environment.Exit(0);
         }
 
         public static void handleThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)

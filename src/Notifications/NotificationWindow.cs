@@ -48,7 +48,8 @@ namespace RalraRex.Notifications
         private void closeTimer_Tick( object sender, EventArgs e )
         {
             closeTimer.Enabled = false;
-            Close();
+            // Mono ignores Close while another form is modal; disposing closes it whatever is open.
+            Dispose();
         }
     }
 }

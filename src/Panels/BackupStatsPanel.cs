@@ -214,7 +214,7 @@ namespace RalraRex.Panels
                         {
                             scheduleTypeLabelText = L._("Daily");
                             TimeSpan backupStartTime = TimeSpan.Zero;
-                            bool parsedStartTime = TimeSpan.TryParse(Settings.GetSetting(Settings.SettingKey.StartTimeStr).value, out backupStartTime);
+                            bool parsedStartTime = TimeSpan.TryParse(Settings.GetSetting(Settings.SettingKey.backupStartTime).value, out backupStartTime);
 
                             // Builds today's UTC date at the configured start time and converts it
                             // to local time, so it can be compared with the local last-backup
@@ -226,7 +226,7 @@ namespace RalraRex.Panels
                             // below uses midnight UTC converted to local time.
                             if (!parsedStartTime)
                             {
-                                string line = string.Format("TimeSpan.TryParse() failed and will result in missing daily backups if the previous backup ran into the next day. Culture: {0} StartTimeStr: {1}", System.Globalization.CultureInfo.CurrentCulture.Name, Settings.GetSetting(Settings.SettingKey.StartTimeStr).value);
+                                string line = string.Format("TimeSpan.TryParse() failed and will result in missing daily backups if the previous backup ran into the next day. Culture: {0} StartTimeStr: {1}", System.Globalization.CultureInfo.CurrentCulture.Name, Settings.GetSetting(Settings.SettingKey.backupStartTime).value);
                                 Logger.logMessage(line, Logger.LogFile.Error);
                             }
                             // If the last backup began at or after today's start time, the next

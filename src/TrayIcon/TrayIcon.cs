@@ -76,6 +76,8 @@ namespace RalraRex.TrayIcon
 
             _trayIcon.ContextMenu = this.contextMenu;
             _trayIcon.Visible = true;
+            // An icon left to its finalizer at exit throws under Mono, after the exit has begun.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => cleanUp();
 
             _trayIcon.MouseDoubleClick += new MouseEventHandler(_trayIcon_MouseDoubleClick);
             _trayIcon.MouseDown += new MouseEventHandler(_trayIcon_MouseDown);
@@ -334,7 +336,7 @@ namespace RalraRex.TrayIcon
             switch (e.spaceType)
             {
                 case RemoteCommands.SpaceType.BackupSpace:
-                    if (Settings.cachedSettings.UnlimitedPlan)
+                    if (!Settings.cachedSettings.UnlimitedPlan)
                          text = L._("Your backup space has increased to {0}", Converters.autoConvertBytes(e.newSpace));
                     else
                          text = L._("Your backup space has increased to Unlimited");

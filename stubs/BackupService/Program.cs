@@ -2,14 +2,17 @@
 // this program). It publishes RemoteCommands and RemoteBackupProgress over remoting on 127.0.0.1 at
 // the RemotingPort setting, runs a backup on BACKUP (BackupJob.cs) and runs until it is killed.
 // Usage: BackupService.exe [--file-delay MILLISECONDS]  (a pause after each copied file, so that a
-// short backup lasts long enough to be paused or stopped).
+// short backup lasts long enough to be paused or stopped). It keeps the local sync folder: a plain
+// folder "Sync" in the user's home, unless the SyncFolderPath setting names one that exists.
 using System;
 using System.Globalization;
+using System.IO;
 using System.Runtime.Remoting;
 using System.Threading;
 using RalraRex.InterApp.Remoting.ClientServer;
 using RalraRex.InterApp.Remoting.RemotedObjects;
 using RalraRex.Utilities;
+using SharedStack.GlobalSettings;
 
 namespace BackupService
 {
@@ -34,6 +37,12 @@ namespace BackupService
                 RemotingServices.Marshal( progress, RemotingEndpoint.backupProgressUri, typeof( RemoteBackupProgress ) );
                 BackupJob job = new BackupJob( commands, progress, fileDelay );
                 commands.CommandReceived += job.onCommand;
+                if( !Directory.Exists( Settings.GetSetting( Settings.SettingKey.SyncFolderPath ).value ) )
+                {
+                    string sync = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.UserProfile ), "Sync" );
+                    Directory.CreateDirectory( sync );
+                    Settings.SetValue( Settings.SettingKey.SyncFolderPath, sync );
+                }
                 Logger.logMessage( "backup service listening on 127.0.0.1:" + port, Logger.LogFile.Service );
                 Console.WriteLine( "backup service listening on 127.0.0.1:" + port );
             }

@@ -72,7 +72,7 @@ namespace RalraRex
                 bool first = !Directory.Exists( Path.Combine( ServerStore.accountDir( userId ), "devices" ) );
                 ServerStore.updateDevice( userId, deviceId, new Dictionary<string, string> {
                     { "ComputerSourceID", deviceId }, { "ComputerIdentity", deviceId },
-                    { "winimo_deviceName", hostname ?? "" }, { "device_type", "Desktop" },
+                    { "winimo_deviceName", hostname ?? "" }, { "device_type", "PC" },
                     { "PrimaryComputer", first.ToString() },
                     { "BackupFileCount", "0" }, { "BackupSpaceUsed", "0" }, { "LastBackupTime", "0" } } );
             }

@@ -182,6 +182,45 @@ namespace RalraRex.Tests
             Assert.Equal( "tmp,iso", Settings.cachedSettings.UserFileExclusions );
         }
 
+        [Fact]
+        public void AdvancedScheduleEditedFromTheSchedulePageAnnouncesTheChangeOnOk()
+        {
+            StartTests.brand();
+            Settings.SetValue( Settings.SettingKey.ScheduleType, "advanced" );
+            int changes = 0;
+            EventHandler counter = ( s, e ) => changes++;
+            Settings.SettingsChaged += counter;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += ( s, e ) =>
+            {
+                foreach ( AdvancedScheduleSettings dialog in Application.OpenForms.OfType<AdvancedScheduleSettings>().ToList() )
+                {
+                    timer.Dispose();
+                    find<Button>( dialog, "okButton" ).PerformClick();
+                }
+            };
+            try
+            {
+                using ( var form = (AppSettings) Activator.CreateInstance( typeof( AppSettings ), true ) )
+                {
+                    form.Show();
+                    TreeView menu = find<TreeView>( form, "menuTreeView" );
+                    menu.SelectedNode = menu.Nodes[1];
+                    timer.Start();
+                    typeof( Control ).GetMethod( "OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance )
+                        .Invoke( find<LinkLabel>( form, "editScheduleLink" ), new object[] { EventArgs.Empty } );
+                    Assert.True( form.CurrentPanel.ChangesMade );
+                    find<Button>( form, "okButton" ).PerformClick();
+                }
+                Assert.NotEqual( 0, changes );
+            }
+            finally
+            {
+                Settings.SettingsChaged -= counter;
+                Settings.SetValue( Settings.SettingKey.ScheduleType, "" );
+            }
+        }
+
         // Presses a button of the next message box (Mono's is a form of its own) from a timer.
         private static void answerNextMessageBox( string answer )
         {

@@ -120,6 +120,9 @@ namespace RalraRex.Tests
         {
             Assert.Equal( DateTime.MinValue, Settings.getLatestBackupTime() );
             Assert.Equal( 0, Settings.getLatestBackupTimestamp() );
+            // A stored 0 (a new device) is no backup.
+            set( Key.LastBackupTime, "0" );
+            Assert.Equal( DateTime.MinValue, Settings.getLatestBackupTime() );
             set( Key.LastBackupTime, "2000" );
             set( Key.LastManualBackupTime, "1000" );
             Assert.Equal( 2000.0.Timestamp(), Settings.getLatestBackupTime() );

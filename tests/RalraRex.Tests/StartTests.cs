@@ -113,6 +113,67 @@ namespace RalraRex.Tests
         }
 
         [Fact]
+        public void ALoadRaisedAgainStartsNothingAgain()
+        {
+            using( MainForm form = showMainForm() )
+            {
+                pump( () => form.view == MainForm.VIEWS.BACKUP_HOME );
+                object tray = field<object>( form, "_trayIcon" );
+                // Mono raises Load again when a reopen from the tray re-creates the handle.
+                typeof( Form ).GetMethod( "OnLoad", BindingFlags.NonPublic | BindingFlags.Instance ).Invoke( form, new object[] { EventArgs.Empty } );
+                Assert.Same( tray, field<object>( form, "_trayIcon" ) );
+            }
+        }
+
+        [Fact]
+        public void SpaceIncreaseTellsALimitedPlanItsNewSizeAndAnUnlimitedOneUnlimited()
+        {
+            brand();
+            string unlimited = Settings.GetSetting( Settings.SettingKey.UnlimitedPlan ).value;
+            TrayIcon.TrayIcon tray = new TrayIcon.TrayIcon( new System.ComponentModel.Container() );
+            try
+            {
+                foreach( bool plan in new[] { false, true } )
+                {
+                    Settings.SetValue( Settings.SettingKey.UnlimitedPlan, plan.ToString() );
+                    tray.doSpaceIncreasedNotification( new SpaceIncreasedEventArgs { spaceType = RemoteCommands.SpaceType.BackupSpace, newSpace = 10L << 30 } );
+                    Assert.Contains( Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "BalloonWindow"
+                        && f.Text == ( plan ? "Your backup space has increased to Unlimited" : "Your backup space has increased to 10 GB" ) );
+                }
+            }
+            finally
+            {
+                tray.Dispose();
+                Settings.SetValue( Settings.SettingKey.UnlimitedPlan, unlimited );
+            }
+        }
+
+        [Fact]
+        public void DailyNextBackupIsTodayAtTheStartTimeWhenTheLastRanBeforeIt()
+        {
+            // The Backup Schedule page stores the start as a UTC time of day.
+            DateTime start = DateTime.Today.AddHours( 23 );
+            Settings.SetValue( Settings.SettingKey.ScheduleType, "daily" );
+            Settings.SetValue( Settings.SettingKey.backupStartTime, start.ToUniversalTime().TimeOfDay.ToString() );
+            Settings.SetValue( Settings.SettingKey.LastBackupStartTime, DateTime.Today.AddMinutes( 1 ).Timestamp().ToString( System.Globalization.CultureInfo.InvariantCulture ) );
+            try
+            {
+                using( Panels.BackupStatsPanel panel = new Panels.BackupStatsPanel() )
+                {
+                    Assert.NotEqual( IntPtr.Zero, panel.Handle );
+                    panel.updateStatsAsync();
+                    Controls.SkinV2.ShadowLabel next = field<Controls.SkinV2.ShadowLabel>( panel, "nextBackupValueLabel" );
+                    pump( () => next.text == start.ToShortDateString() + " " + start.ToShortTimeString() );
+                }
+            }
+            finally
+            {
+                Settings.SetValue( Settings.SettingKey.ScheduleType, "" );
+                Settings.SetValue( Settings.SettingKey.LastBackupStartTime, "" );
+            }
+        }
+
+        [Fact]
         public void PushUpgradeMessageImportsTheAccount()
         {
             Assert.True( Settings.isTrial );

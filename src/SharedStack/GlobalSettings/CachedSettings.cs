@@ -46,7 +46,8 @@ namespace SharedStack.GlobalSettings
         private DateTime time( SettingKey key )
         {
             double value;
-            return tryParseDouble( raw( key ), out value ) ? value.Timestamp() : DateTime.MinValue;
+            // A stored 0 (no backup yet) is no time, not 1970.
+            return tryParseDouble( raw( key ), out value ) && value != 0 ? value.Timestamp() : DateTime.MinValue;
         }
 
         internal static bool tryParseDouble( string s, out double value )

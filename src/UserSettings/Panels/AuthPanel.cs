@@ -84,7 +84,7 @@ namespace RalraRex.UserSettings.Panels
         {
             string restartPath = string.Empty;
 
-            restartPath = Path.Combine(SystemInfo.getAppPath(), "Signup Wizard");
+            restartPath = Path.Combine(SystemInfo.getAppPath(), "Signup Wizard.exe");
  
             try
             {

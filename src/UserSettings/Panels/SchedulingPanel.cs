@@ -35,7 +35,8 @@ namespace RalraRex.UserSettings.Panels
             {
                 using (var scheduler = new RalraRex.Scheduling.AdvancedScheduleSettings())
                 {
-                    scheduler.ShowDialog();
+                    if (scheduler.ShowDialog() == DialogResult.OK)
+                        ChangesMade = true;
                 }
             };
             Settings.HourlyBackupUpgraded += Settings_HourlyBackupUpgraded;
