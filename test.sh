@@ -10,4 +10,4 @@ runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 2>/dev/n
 # test process that hangs is ended. Without its own app domain the runner has none to unload at
 # the end, an unload that Mono can deadlock while the tests' timers run.
 trap 'pkill -f "$PWD/tests/RalraRex.Tests/bin/BackupService.exe" || true' EXIT
-timeout -k 10 300 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner/xunit.console.exe" tests/RalraRex.Tests/bin/RalraRex.Tests.dll -noshadow -noappdomain "$@"
+timeout -k 10 180 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner/xunit.console.exe" tests/RalraRex.Tests/bin/RalraRex.Tests.dll -noshadow -noappdomain "$@"
