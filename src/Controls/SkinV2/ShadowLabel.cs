@@ -14,8 +14,6 @@ namespace RalraRex.Controls.SkinV2
     /// </summary>
     public class ShadowLabel : UserControl
     {
-        private static readonly Graphics measureGraphics = Graphics.FromImage( new Bitmap( 1, 1 ) );
-
         private string _text = "";
         private ContentAlignment _textAlignment = ContentAlignment.TopLeft;
         private bool _antiAlias = true, _autoSize, _drawShadow, _useGradient, _scaleText;
@@ -98,9 +96,11 @@ namespace RalraRex.Controls.SkinV2
 
         private SizeF measure( Font f, int width )
         {
+            using( Bitmap b = new Bitmap( 1, 1 ) )
+            using( Graphics g = Graphics.FromImage( b ) )
             using( StringFormat sf = format() )
             {
-                return measureGraphics.MeasureString( _text.Length == 0 ? " " : _text, f, width, sf );
+                return g.MeasureString( _text.Length == 0 ? " " : _text, f, width, sf );
             }
         }
 
