@@ -219,7 +219,20 @@ namespace RalraRex
 			try
 			{
 				Logger.logMessage("initializing remoting client", Logger.LogFile.Main);
-				initRemotingClient();
+				// Under Mono, Load runs inside the window's creation, while InvokeRequired is still
+				// false on every thread; the clients start once that is over, so that their
+				// Connected handlers marshal to this thread instead of running on theirs.
+				this.BeginInvoke(new MethodInvoker(delegate()
+				{
+					try
+					{
+						initRemotingClient();
+					}
+					catch(Exception ex)
+					{
+						Logger.logException(ex, Logger.LogFile.Main);
+					}
+				}));
 			}
 			catch(Exception ex)
 			{
