@@ -98,8 +98,16 @@ namespace RalraRex.Panels
 
         private void updateTrialCaption()
         {
-            // Runs on a worker thread, so the label text and fields are set off the UI thread;
-            // only the visibility step is marshalled back through Invoke.
+            // Started on a worker thread; the label text is set on the UI thread.
+            if (Thread.CurrentThread == updateThread)
+            {
+                try
+                {
+                    BeginInvoke(new MethodInvoker(() => updateTrialCaption()));
+                }
+                catch (Exception) { }
+                return;
+            }
             if (SharedStack.GlobalSettings.Settings.isTrial)
             {
                 bgImage = Resources.trialBottomBanner;
