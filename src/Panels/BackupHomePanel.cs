@@ -130,7 +130,9 @@ namespace RalraRex.Panels {
                 // This must run before the Invoke below. getTitleCaption sets imageBoxContent as a
                 // side effect, and the tick box reads that field.
                 string titleString = getTitleCaption();
-                this.Invoke(new MethodInvoker(() => {
+                // BeginInvoke: Mono's Invoke runs the work here, on the pool thread, while this
+                // panel's own handle is not created or is still being created.
+                this.BeginInvoke(new MethodInvoker(() => {
                     try {
                         captionLabel.text = captionLabelText;
                         versionLabel.text = versionString;

@@ -297,9 +297,10 @@ namespace RalraRex.Panels
                 }
 
                 // updateStats runs on a thread-pool thread, so every control write is marshalled
-                // here to the UI thread. Invoke blocks the worker until the labels are set, and it
-                // throws if the handle does not exist yet; the catch below swallows that.
-                Invoke((MethodInvoker)(() =>
+                // here to the UI thread. BeginInvoke throws if no handle exists yet; the catch
+                // below swallows that. (Mono's Invoke would run it here, on the pool thread, while
+                // this panel's own handle is not created or is still being created.)
+                BeginInvoke((MethodInvoker)(() =>
                 {
                     nextBackupValueLabel.text = nBackup;
                     spaceUsedValueLabel.text = spaceUsedLabelText;
