@@ -79,9 +79,9 @@ namespace RalraRex.PPI
 				        Opacity = 1;
 				    Opacity += 0.1;
                  });
-				// Opacity belongs to the UI thread, so each step goes through Invoke, which blocks
-				// until it is applied.
-				Invoke(m);
+				// Opacity belongs to the UI thread, so each step goes through BeginInvoke (Mono's
+				// Invoke runs it on this thread while the form is still being created).
+				BeginInvoke(m);
                 Thread.Sleep(20);
 			}
 			fadingDone.Set();
