@@ -49,11 +49,11 @@ namespace RalraRex.UserSettings.Panels
             try
             {
                 // The upgrade event can arrive on a worker thread; the handler re-enters itself on
-                // the UI thread. Execution then continues here as well, and any cross-thread
-                // exception is swallowed by the outer catch.
+                // the UI thread, and the worker leaves the controls alone.
                 if (this.InvokeRequired)
                 {
                     this.Invoke(new MethodInvoker(() => { try { Settings_HourlyBackupUpgraded(sender, e); } catch { } }));
+                    return;
                 }
                 hourlyUpgradeLink.Visible = false;
                 hourlyRadioButton.Enabled = true;
