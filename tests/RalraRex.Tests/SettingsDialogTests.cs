@@ -190,15 +190,6 @@ namespace RalraRex.Tests
             int changes = 0;
             EventHandler counter = ( s, e ) => changes++;
             Settings.SettingsChaged += counter;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += ( s, e ) =>
-            {
-                foreach ( AdvancedScheduleSettings dialog in Application.OpenForms.OfType<AdvancedScheduleSettings>().ToList() )
-                {
-                    timer.Dispose();
-                    find<Button>( dialog, "okButton" ).PerformClick();
-                }
-            };
             try
             {
                 using ( var form = (AppSettings) Activator.CreateInstance( typeof( AppSettings ), true ) )
@@ -206,7 +197,7 @@ namespace RalraRex.Tests
                     form.Show();
                     TreeView menu = find<TreeView>( form, "menuTreeView" );
                     menu.SelectedNode = menu.Nodes[1];
-                    timer.Start();
+                    pressInNextForm( f => f is AdvancedScheduleSettings, b => b.Name == "okButton" );
                     typeof( Control ).GetMethod( "OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance )
                         .Invoke( find<LinkLabel>( form, "editScheduleLink" ), new object[] { EventArgs.Empty } );
                     Assert.True( form.CurrentPanel.ChangesMade );
@@ -221,14 +212,14 @@ namespace RalraRex.Tests
             }
         }
 
-        // Presses a button of the next message box (Mono's is a form of its own) from a timer.
-        private static void answerNextMessageBox( string answer )
+        // Presses a button of the next form that opens (a modal one, hence a timer).
+        private static void pressInNextForm( Func<Form, bool> form, Func<Button, bool> button )
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += ( s, e ) =>
             {
-                foreach ( Form f in Application.OpenForms.Cast<Form>().Where( f => f.GetType().Name.Contains( "MessageBox" ) ).ToList() )
-                    foreach ( Button b in f.Controls.OfType<Button>().Where( b => b.Text.Replace( "&", "" ) == answer ) )
+                foreach ( Form f in Application.OpenForms.Cast<Form>().Where( form ).ToList() )
+                    foreach ( Button b in f.Controls.OfType<Button>().Where( button ) )
                     {
                         timer.Dispose();
                         b.PerformClick();
@@ -236,6 +227,12 @@ namespace RalraRex.Tests
                     }
             };
             timer.Start();
+        }
+
+        // Presses a button of the next message box (Mono's is a form of its own).
+        private static void answerNextMessageBox( string answer )
+        {
+            pressInNextForm( f => f.GetType().Name.Contains( "MessageBox" ), b => b.Text.Replace( "&", "" ) == answer );
         }
 
         [Fact]
