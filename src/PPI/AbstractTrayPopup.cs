@@ -35,8 +35,8 @@ namespace RalraRex.PPI
 			Rectangle r  = Screen.PrimaryScreen.WorkingArea;
 			// Leaves 20 pixels from the working area's right and bottom; a 1920-wide area and
 			// 300-wide form gives Left 1600.
-			Left = r.Width - Width - 20;
-			Top = r.Height - Height - 20;
+			Left = r.Right - Width - 20;
+			Top = r.Bottom - Height - 20;
 			fadingDone = new ManualResetEvent(true);
 		}
 
@@ -46,6 +46,7 @@ namespace RalraRex.PPI
 		}
 
 		protected override void OnClosed(EventArgs e) {
+			base.OnClosed(e);
 			Dispose();
 		}
 
@@ -80,8 +81,9 @@ namespace RalraRex.PPI
 				    Opacity += 0.1;
                  });
 				// Opacity belongs to the UI thread, so each step goes through BeginInvoke (Mono's
-				// Invoke runs it on this thread while the form is still being created).
-				BeginInvoke(m);
+				// Invoke runs it on this thread while the form is still being created). A click or
+				// close during the fade disposes the form, which ends the fade.
+				try { BeginInvoke(m); } catch (InvalidOperationException) { break; }
                 Thread.Sleep(20);
 			}
 			fadingDone.Set();
@@ -91,10 +93,6 @@ namespace RalraRex.PPI
 			autoPosition();
 			
 			base.OnLoad(e);
-			
-            Thread t = new Thread(new ThreadStart(fadeInThread));
-            t.Start();
-			
 		}
 
 		#region Windows Form Designer generated code

@@ -68,7 +68,7 @@ namespace RalraRex.Panels
         public void startBackup()
         {
             // success is set before the service start call, so the command below is still sent if
-            // the start or the first send throws.
+            // the start throws.
             bool success = false;
             try
             {
@@ -80,7 +80,6 @@ namespace RalraRex.Panels
 
                     ServiceStarter.startService(true);
                     Logger.logMessage("App initiated backup start");
-                    commander.runCommandAsync(SafeClientCommands.COMMAND.BACKUP);
                 }
                 else
                 {

@@ -277,8 +277,8 @@ namespace SingleInstance
             try
             {
                 // A launch from a popup that gets this far exits here, before the signup wizard
-                // check.
-                if (frompopup)
+                // check, when the credentials are missing.
+                if (frompopup && credsMissing)
                 {
                     Logger.logMessage("no credentials, Application closing",Logger.LogFile.Service);
                     Environment.Exit(0);

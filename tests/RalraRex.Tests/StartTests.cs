@@ -91,6 +91,7 @@ namespace RalraRex.Tests
                 Assert.Equal( RemoteCommands.BackupState.Idle, SafeClientCommands.getBackupState() );
 
                 // Idle at home: the button starts a backup, and the view follows it to progress.
+                int sent = logLines( "Remoting.log", "command sent: BACKUP" );
                 click( form, NavButtons.BACKUP );
                 pump( () => form.view == MainForm.VIEWS.BACKUP_PROGRESS );
 
@@ -109,7 +110,15 @@ namespace RalraRex.Tests
                 Assert.True( stored >= 40 );
                 pump( () => caption.text.StartsWith( string.Format( "You have {0:N0} files backed up", stored ) ) );
                 Assert.Equal( stored, Settings.cachedSettings.BackupFileCount );
+                // The service was asked once.
+                Assert.Equal( sent + 1, logLines( "Remoting.log", "command sent: BACKUP" ) );
             }
+        }
+
+        private static int logLines( string log, string end )
+        {
+            string path = Path.Combine( SystemInfo.getAppPath(), "Logs", log );
+            return File.Exists( path ) ? File.ReadAllLines( path ).Count( l => l.EndsWith( end ) ) : 0;
         }
 
         [Fact]
@@ -260,6 +269,37 @@ namespace RalraRex.Tests
             PreSignupRotation rotation = new PreSignupRotation( true, "http://www.productsite.example/signup" );
             Assert.False( rotation.popupsdone.WaitOne( 300 ) );
             Assert.True( rotation.popupsdone.WaitOne( 20000 ) );
+
+            // Closed while it fades in: the fade ends, and the Closed handlers run.
+            bool closed = false;
+            PPI.PreSignupPopup popup = new PPI.PreSignupPopup( "", new Bitmap( 300, 200 ), "t", "x" );
+            popup.Closed += ( s, e ) => closed = true;
+            popup.Show();
+            popup.Close();
+            System.Threading.ManualResetEvent faded = (System.Threading.ManualResetEvent)typeof( PPI.AbstractTrayPopup ).GetField( "fadingDone", BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( popup );
+            pump( () => faded.WaitOne( 0 ) );
+            Assert.True( closed );
+        }
+
+        [Fact]
+        public void StartFromAPopupWithCredentialsShowsTheApp()
+        {
+            int starts = logLines( "Main.log", "initializing tray icon" );
+            Settings.SetValue( Settings.SettingKey.firstTimeRun, "False" );
+            Settings.SetValue( Settings.SettingKey.local_firstBackupRun, "True" );
+            using( Process app = Process.Start( new ProcessStartInfo( "mono", "\"" + Path.Combine( SystemInfo.getAppPath(), "ValvaRo.exe" ) + "\" frompopup" ) { UseShellExecute = false } ) )
+            {
+                try
+                {
+                    RemotingTests.waitFor( () => app.HasExited || logLines( "Main.log", "initializing tray icon" ) > starts );
+                    Assert.False( app.HasExited );
+                }
+                finally
+                {
+                    if( !app.HasExited )
+                        app.Kill();
+                }
+            }
         }
     }
 }
