@@ -93,10 +93,12 @@ namespace RalraRex
                 fastTableLayoutPanel1.PerformLayout();
             };
             // Labels are translated again on every locale change.
-            L.LocaleChanged += (s, e) =>
+            EventHandler localeChanged = (s, e) =>
             {
                 initText();
             };
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
             this.SizeChanged += Navigation_SizeChanged;
         }
 

@@ -10,7 +10,7 @@ using MPCBClient.FileSystem.LongPathHandling;
 namespace RalraRex
 {
     /// <summary>
-    /// Both handlers log the exception and then end the process with exit code 0.
+    /// Both handlers log the exception and then end the process with exit code 1.
     /// </summary>
     public static class UnhandledExceptions
     {
@@ -19,7 +19,7 @@ namespace RalraRex
             LoggerM.logException((Exception)e.ExceptionObject, MPCBClient.Utilities.LoggerM.LogFile.Exceptions);
             // One raised while the process already exits (a finalizer's) must not start a second exit.
             if (!Environment.HasShutdownStarted)
-                Environment.Exit(0);
+                Environment.Exit(1);
         }
 
         public static void handleThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
@@ -27,7 +27,7 @@ namespace RalraRex
             // Ends the whole process on any UI thread exception, rather than letting the
             // application continue.
             LoggerM.logException((Exception)e.Exception, MPCBClient.Utilities.LoggerM.LogFile.Exceptions);
-            Environment.Exit(0);
+            Environment.Exit(1);
         }
     }
 }

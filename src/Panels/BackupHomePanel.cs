@@ -14,6 +14,8 @@ namespace RalraRex.Panels {
     public partial class BackupHomePanel : RalraRex.Controls.FastDrawPictureBox {
         #region privateVars
         Image imageBoxContent = RalraRex.Properties.Resources.blackTick;
+        private readonly object titleLock = new object();
+        private ToolTip buttonToolTip;
         private Timer _serviceTimer;
         private Thread _startServiceThread;
         private bool _allowCogWarning;
@@ -80,7 +82,8 @@ namespace RalraRex.Panels {
             versionLabel.text = L._("Version") + " " + AppInfo.displayVersion;
             titleLabel.text = L._("Checking Status...");
             captionLabel.text = L._("You have 0 files backed up using 0 Bytes");
-            ToolTip buttonToolTip = new ToolTip();
+            if (buttonToolTip != null) { buttonToolTip.Dispose(); }
+            buttonToolTip = new ToolTip();
             // Zero delays make the tooltip appear at once on hover.
             buttonToolTip.InitialDelay = buttonToolTip.ReshowDelay = 0;
             buttonToolTip.IsBalloon = true;
@@ -127,9 +130,11 @@ namespace RalraRex.Panels {
                 string captionLabelText = getCaptionString(fileCount, spaceUsed);
                 string versionString = L._("Version") + " " + AppInfo.displayVersion;
                 string poweredByString = Settings.cachedSettings.PoweredBy;
-                // This must run before the Invoke below. getTitleCaption sets imageBoxContent as a
-                // side effect, and the tick box reads that field.
-                string titleString = getTitleCaption();
+                // getTitleCaption sets imageBoxContent as a side effect, and the tick box gets the
+                // image read with it, so an update running at the same time cannot mix the two.
+                string titleString;
+                Image titleImage;
+                lock (titleLock) { titleString = getTitleCaption(); titleImage = this.imageBoxContent; }
                 // BeginInvoke: Mono's Invoke runs the work here, on the pool thread, while this
                 // panel's own handle is not created or is still being created.
                 this.BeginInvoke(new MethodInvoker(() => {
@@ -137,7 +142,7 @@ namespace RalraRex.Panels {
                         captionLabel.text = captionLabelText;
                         versionLabel.text = versionString;
                         titleLabel.text = titleString;
-                        this.tickPicBox.BackgroundImage = this.imageBoxContent;
+                        this.tickPicBox.BackgroundImage = titleImage;
                         this.poweredByLabel.text = poweredByString;
                         this.fastTableLayoutPanel1.PerformLayout();
                         this.fastTableLayoutPanel2.PerformLayout();

@@ -26,7 +26,10 @@ namespace RalraRex.Panels
             pauseResumeButton.buttonStyle = Brand.appButtonStyle;
             stopButton.buttonStyle = Brand.appButtonStyle;
 
-            L.LocaleChanged += (s, e) => initText();
+            // The state's own wording is set again after the default captions.
+            EventHandler localeChanged = (s, e) => { initText(); setBackupState(); };
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
 
             // The row table is laid out first, then the outer table that holds it, then the row
             // table again so it fits the width the outer table settled on.

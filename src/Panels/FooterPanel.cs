@@ -49,7 +49,9 @@ namespace RalraRex.Panels
 
             // Restores the trial wording on a locale change; the low-space wording set later is
             // overwritten until the next settings change.
-            L.LocaleChanged += new EventHandler((s, e) => initText());
+            EventHandler localeChanged = new EventHandler((s, e) => initText());
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => { SharedStack.GlobalSettings.Settings.SettingsChaged -= Settings_SettingsChaged; L.LocaleChanged -= localeChanged; };
             
             this.Layout += new LayoutEventHandler(FooterPanel_Layout);
         }

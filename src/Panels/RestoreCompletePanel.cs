@@ -29,11 +29,13 @@ namespace RalraRex.Panels
             };
 
             //lets redo the text in the right language if the user changes languages
-            L.LocaleChanged += (s, e) =>
+            EventHandler localeChanged = (s, e) =>
             {
                 initText();
                 this.PerformLayout();
             };
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
         }
 
         void initText()

@@ -44,7 +44,7 @@ namespace RalraRex.Panels
 
 		public float totalPercent{
 			get{
-				if (this.currentFileBytes > 0 || this.totalBytes > 0)
+				if (this.totalBytes > 0)
 					return (float)realTimeBytesComplete / this.totalBytes;
 				else
 					return (float)0.0;
@@ -101,9 +101,11 @@ namespace RalraRex.Panels
 
 			// The labels are set again whenever the language changes, so static text follows the
 			// chosen locale without rebuilding the panel.
-			L.LocaleChanged += delegate (object s, EventArgs e){
+			EventHandler localeChanged = delegate (object s, EventArgs e){
                 this.initText();
             };
+			L.LocaleChanged += localeChanged;
+			Disposed += (s, e) => L.LocaleChanged -= localeChanged;
 		}
 
 		private void initText()

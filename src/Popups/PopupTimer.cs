@@ -364,7 +364,7 @@ namespace RalraRex.Popups
             DateTime lip = Settings.cachedSettings.LastInvitationPopup;
 
             //only show this once a month
-            if (lip.Month == DateTime.UtcNow.Month)
+            if (lip.Month == DateTime.UtcNow.Month && lip.Year == DateTime.UtcNow.Year)
                 return;
 
             try
@@ -424,8 +424,8 @@ namespace RalraRex.Popups
         /// </summary>
         public void StopTimers()
         {
-            // Only checkTimer is stopped here. lowSpaceTimer keeps firing.
             checkTimer.Stop();
+            lowSpaceTimer.Stop();
         }
     }
 }

@@ -68,8 +68,8 @@ namespace RalraRex.Popups
         private void setPosition()
         {
             this.targetSize = this.Size;
-            this.Top = Screen.PrimaryScreen.WorkingArea.Height;
-            this.Left = Screen.PrimaryScreen.WorkingArea.Width - this.Width - 20;
+            this.Top = Screen.PrimaryScreen.WorkingArea.Bottom;
+            this.Left = Screen.PrimaryScreen.WorkingArea.Right - this.Width - 20;
 
         }
 
@@ -78,7 +78,7 @@ namespace RalraRex.Popups
             try {
                 // Start below the working area at 1 px high. setPosition must already have saved
                 // the full size in targetSize, because slideUp reads that height.
-                this.Top = Screen.PrimaryScreen.WorkingArea.Height;
+                this.Top = Screen.PrimaryScreen.WorkingArea.Bottom;
                 this.Height = 1;
 
                 this.Show();
@@ -93,7 +93,7 @@ namespace RalraRex.Popups
         {
             Rectangle panel = Screen.PrimaryScreen.WorkingArea;
 
-            int targetY = panel.Height - this.targetSize.Height;
+            int targetY = panel.Bottom - this.targetSize.Height;
 
             while (this.Top > targetY)
             {
@@ -110,10 +110,10 @@ namespace RalraRex.Popups
 
                 this.BeginInvoke(new MethodInvoker(() =>
                     {
-                        this.Top = this.Top - move;
+                        this.Top = Math.Max(targetY, this.Top - move);
                         // Height grows with each step so the bottom edge stays on the working area
                         // edge.
-                        this.Height = Screen.PrimaryScreen.WorkingArea.Height - this.Top;
+                        this.Height = Screen.PrimaryScreen.WorkingArea.Bottom - this.Top;
                         this.Invalidate();
                     }
                 ));

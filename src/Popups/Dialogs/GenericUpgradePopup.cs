@@ -45,8 +45,6 @@ namespace RalraRex.Popups.Dialogs {
 
             rosetteBox.Margin = new Padding (0, 0, imageRightPad, 0);
 
-            rosetteBox.Margin = new Padding (0, 0, 0, 0);
-
             backgroundStamp = backStamp;
             backgroundStampAlignment = backStampAlign;
 
@@ -54,7 +52,9 @@ namespace RalraRex.Popups.Dialogs {
 
             // On each locale change, the button text resets to the translated "Upgrade Today",
             // replacing the buttonText passed in.
-            L.LocaleChanged += delegate { initText (); };
+            EventHandler localeChanged = delegate { initText (); };
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
         }
 
         private void initText () {

@@ -133,10 +133,12 @@ namespace RalraRex.Popups.Dialogs.BackupComplete
 
             // Runs initText again so the labels follow a change of language without rebuilding the
             // panel.
-            L.LocaleChanged += delegate
+            EventHandler localeChanged = delegate
             {
                 initText();
             };
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
         }
 
         private void initText()

@@ -49,7 +49,9 @@ namespace RalraRex.Popups.Dialogs.BackupComplete
 
             initText();
             // Re-translates the visible text whenever the language changes.
-            L.LocaleChanged += (s, e) => initText();
+            EventHandler localeChanged = (s, e) => initText();
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
         }
 
         private void initText()

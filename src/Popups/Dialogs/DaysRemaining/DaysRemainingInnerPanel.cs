@@ -15,7 +15,9 @@ namespace RalraRex.Popups.Dialogs.DaysRemaining
             initText();
 
             // Reapply translations on every language change.
-            L.LocaleChanged += (s, e) => initText();
+            System.EventHandler localeChanged = (s, e) => initText();
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
 		}
 
         private void initText()
