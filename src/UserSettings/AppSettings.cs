@@ -76,7 +76,7 @@ namespace RalraRex.UserSettings
                 fixScrollPanel();
                 _panelFixTimer.Stop();
             };
-            L.LocaleChanged += (s, e) =>
+            EventHandler localeChanged = (s, e) =>
             {
                 initText();
                 updateTreeNodeText();
@@ -84,6 +84,9 @@ namespace RalraRex.UserSettings
                 fixScrollPanel();
                 _panelFixTimer.Start();
             };
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
+            Disposed += (s, e) => items.ForEach(item => item.LazyPanel.dispose());
 
             okButton.Click += okButton_Click;
             cancelButton.Click += cancelButton_Click;

@@ -17,7 +17,7 @@ namespace RalraRex.UserSettings
 {
     /// <summary>
     /// Creates and loads the panel only when Panel is first read. Until then ChangesMade is false
-    /// and save and discardChanges do nothing.
+    /// and save, discardChanges and dispose do nothing.
     /// </summary>
     public class LazySettingsPanel
     {
@@ -59,6 +59,18 @@ namespace RalraRex.UserSettings
             if (_panel != null && _panel.ChangesMade)
             {
                 _panel.discardChanges();
+            }
+        }
+
+        /// <summary>
+        /// Disposes the panel if it was created; a page not on show when the dialog closes is no
+        /// child of the dialog, so the dialog's own disposal does not reach it.
+        /// </summary>
+        public void dispose()
+        {
+            if (_panel != null)
+            {
+                ((UserControl)_panel).Dispose();
             }
         }
 

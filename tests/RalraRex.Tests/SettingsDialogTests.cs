@@ -213,7 +213,7 @@ namespace RalraRex.Tests
         }
 
         // Presses a button of the next form that opens (a modal one, hence a timer).
-        private static void pressInNextForm( Func<Form, bool> form, Func<Button, bool> button )
+        private static Timer pressInNextForm( Func<Form, bool> form, Func<Button, bool> button )
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += ( s, e ) =>
@@ -227,12 +227,13 @@ namespace RalraRex.Tests
                     }
             };
             timer.Start();
+            return timer;
         }
 
         // Presses a button of the next message box (Mono's is a form of its own).
-        private static void answerNextMessageBox( string answer )
+        private static Timer answerNextMessageBox( string answer )
         {
-            pressInNextForm( f => f.GetType().Name.Contains( "MessageBox" ), b => b.Text.Replace( "&", "" ) == answer );
+            return pressInNextForm( f => f.GetType().Name.Contains( "MessageBox" ), b => b.Text.Replace( "&", "" ) == answer );
         }
 
         [Fact]
@@ -254,6 +255,75 @@ namespace RalraRex.Tests
                 Assert.True( form.IsDisposed || !form.Visible );
             }
             Assert.Equal( "False", Settings.GetSetting( Settings.SettingKey.PauseBackupOnBattery ).value );
+        }
+
+        private static int localeHandlers()
+        {
+            var handlers = (Delegate) typeof( GetText.L ).GetField( "LocaleChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static ).GetValue( null );
+            return handlers == null ? 0 : handlers.GetInvocationList().Length;
+        }
+
+        [Fact]
+        public void ClosedSettingsDialogLeavesNoLanguageHandlerBehind()
+        {
+            StartTests.brand();
+            int before = localeHandlers();
+            using ( var form = (AppSettings) Activator.CreateInstance( typeof( AppSettings ), true ) )
+            {
+                form.Show();
+                TreeView menu = find<TreeView>( form, "menuTreeView" );
+                menu.SelectedNode = menu.Nodes[6];
+                Assert.True( localeHandlers() > before );
+            }
+            Assert.Equal( before, localeHandlers() );
+        }
+
+        [Fact]
+        public void ExplorerIntegrationSecondSaveAndDiscardStartFromTheLastSave()
+        {
+            Settings.SetValue( Settings.SettingKey.WindowsExplorerContextMenuIconShown, "False" );
+            using ( var panel = new ExplorerIntegrationPanel() )
+            {
+                panel.load();
+                CheckBox box = find<CheckBox>( panel, "contextMenuCheckbox" );
+                box.Checked = true;
+                panel.save();
+                box.Checked = false;
+                panel.save();
+                Assert.Equal( "False", Settings.GetSetting( Settings.SettingKey.WindowsExplorerContextMenuIconShown ).value );
+                box.Checked = true;
+                panel.discardChanges();
+                Assert.False( box.Checked );
+            }
+        }
+
+        [Fact]
+        public void PasswordUpdateWithNoStoredUserIdSaysItFailed()
+        {
+            StartTests.brand();
+            string userId = Settings.GetSetting( Settings.SettingKey.user_id ).value;
+            Settings.SetValue( Settings.SettingKey.user_id, "" );
+            try
+            {
+                using ( var form = new Form() )
+                {
+                    form.Controls.Add( new AuthPanel() );
+                    form.Show();
+                    find<TextBox>( form, "usernameTextbox" ).Text = "someone@example.com";
+                    find<TextBox>( form, "passwordTextbox" ).Text = find<TextBox>( form, "confirmPasswordTextbox" ).Text = "pw";
+                    bool answered = false;
+                    using ( Timer timer = answerNextMessageBox( "OK" ) )
+                    {
+                        timer.Disposed += ( s, e ) => answered = true;
+                        find<Button>( form, "changePasswordButton" ).PerformClick();
+                        Assert.True( answered );
+                    }
+                }
+            }
+            finally
+            {
+                Settings.SetValue( Settings.SettingKey.user_id, userId );
+            }
         }
     }
 }

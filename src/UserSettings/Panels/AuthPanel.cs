@@ -24,7 +24,9 @@ namespace RalraRex.UserSettings.Panels
         {
             InitializeComponent();
             initText();
-            L.LocaleChanged += (s, e) => initText();
+            EventHandler localeChanged = (s, e) => initText();
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
 
             changePasswordButton.Click += new EventHandler(changePasswordButton_Click);
         }
@@ -76,7 +78,9 @@ namespace RalraRex.UserSettings.Panels
                     MessageBox.Show(ex.Message, L._("Error"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 catch (Exception)
-                { }
+                {
+                    MessageBox.Show(L._("There was a problem authenticating with {0}. Are you sure your username/password is correct?", Brand.websiteUrl));
+                }
             }
         }
 

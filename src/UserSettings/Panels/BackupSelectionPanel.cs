@@ -15,10 +15,9 @@ namespace RalraRex.UserSettings.Panels
             initText();
             // initText also calls updateMaxSize, so the size labels and link texts follow a change
             // of language.
-            GetText.L.LocaleChanged += delegate(object s, EventArgs e)
-            {
-                initText();
-            };
+            EventHandler localeChanged = (s, e) => initText();
+            GetText.L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => GetText.L.LocaleChanged -= localeChanged;
             documentsRadioButton.CheckedChanged += delegate(object s, EventArgs e)
             {
                 ChangesMade = true;
@@ -53,7 +52,9 @@ namespace RalraRex.UserSettings.Panels
 
             fileSizeUpgradeLink.Click += new EventHandler(fileSizeUpgradeLink_Click);
             SharedStack.GlobalSettings.Settings.MaxFileSizeUpgraded += new EventHandler(Settings_MaxFileSizeUpgraded);
+            Disposed += (s, e) => SharedStack.GlobalSettings.Settings.MaxFileSizeUpgraded -= Settings_MaxFileSizeUpgraded;
             SharedStack.GlobalSettings.Settings.UpgradedFromTrial += new EventHandler(Settings_UpgradedFromTrial);
+            Disposed += (s, e) => SharedStack.GlobalSettings.Settings.UpgradedFromTrial -= Settings_UpgradedFromTrial;
         }
 
         void Settings_UpgradedFromTrial(object sender, EventArgs e)
@@ -148,9 +149,9 @@ namespace RalraRex.UserSettings.Panels
             }
             try
             {
-                // A value outside the slider's Minimum and Maximum throws
-                // ArgumentOutOfRangeException. The slider then keeps its previous value.
-                backupFileSizeSlider.Value = (int)SharedStack.GlobalSettings.Settings.cachedSettings.BackupUserMaxFileSize;
+                // A stored limit above the slider's Maximum (the account limit) shows as that
+                // Maximum, as updateMaxSize clamps it.
+                backupFileSizeSlider.Value = (int)Math.Min(backupFileSizeSlider.Maximum, SharedStack.GlobalSettings.Settings.cachedSettings.BackupUserMaxFileSize);
             }
             catch (Exception) { }
             updateMaxSize();

@@ -28,7 +28,9 @@ namespace RalraRex.UserSettings.Panels
         {
             InitializeComponent();
             initText();
-            L.LocaleChanged += delegate { this.initText(); };
+            EventHandler localeChanged = (s, e) => initText();
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
         }
 
         private void initText()
@@ -68,8 +70,9 @@ namespace RalraRex.UserSettings.Panels
                 this.attemptToApplyChanges(contextMenuCheckbox.Checked, iconOverlayCheckbox.Checked);
             }
 
-            // The originals are not refreshed here; a second save in the same session would
-            // unregister using the values from the last load().
+            // What was saved becomes the original, for a later save or discardChanges.
+            this._originalContextMenu = contextMenuCheckbox.Checked;
+            this._originalIconOverlay = iconOverlayCheckbox.Checked;
             this.ChangesMade = false;
         }
 
@@ -96,8 +99,8 @@ namespace RalraRex.UserSettings.Panels
                 // sees 4 and skips the x64 registrations.
                 bool is64 = Marshal.SizeOf(typeof(IntPtr)) == 8;
 
-                // Unregisters from the originals loaded at load() time, so only extensions that
-                // were on get removed before the new set is registered.
+                // Unregisters from the originals of the last load() or save(), so only extensions
+                // that were on get removed before the new set is registered.
                 string unreg = this.unregShellString(is64, this._originalContextMenu, this._originalIconOverlay);
                 string reg = this.regShellString(is64, contextMenuShown, iconOverlayShown);
 

@@ -22,12 +22,15 @@ namespace RalraRex.UserSettings.Panels
                 this.fastTableLayoutPanel1.PerformLayout();
             };
 
-            L.LocaleChanged += delegate { this.initText(); };
+            EventHandler localeChanged = (s, e) => initText();
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
 
             // Assigning Text in load() fires this too, so load() clears ChangesMade after setting
             // the text.
             this.fileExtensionsTextBox.TextChanged += delegate { this.ChangesMade = true; };
             SharedStack.GlobalSettings.Settings.AutoVideoUpgraded += new EventHandler(Settings_AutoVideoUpgraded);
+            Disposed += (s, e) => SharedStack.GlobalSettings.Settings.AutoVideoUpgraded -= Settings_AutoVideoUpgraded;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace RalraRex.UserSettings.Panels
         public GeneralPanel()
         {
             // Captured before any selection, so discardChanges can restore the language that was
-            // active when the panel was created.
+            // active when the panel was created; save moves it to the language saved.
             _initialLocale = GetText.L.CurrentLanguage;
 
             InitializeComponent();
@@ -24,10 +24,9 @@ namespace RalraRex.UserSettings.Panels
             initText();
             // Relabels the controls whenever the language changes, including changes made from
             // this panel.
-            GetText.L.LocaleChanged += (s, e) =>
-            {
-                initText();
-            };
+            EventHandler localeChanged = (s, e) => initText();
+            GetText.L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => GetText.L.LocaleChanged -= localeChanged;
 
             Layout += (s, e) =>
             {
@@ -52,10 +51,12 @@ namespace RalraRex.UserSettings.Panels
             };
 
             // manual updates
-            ManualUpdater.UpdateFinished += (s, e) =>
+            EventHandler updateFinished = (s, e) =>
             {
                 updateButton.Enabled = true;
             };
+            ManualUpdater.UpdateFinished += updateFinished;
+            Disposed += (s, e) => ManualUpdater.UpdateFinished -= updateFinished;
 
             // An update check may already be running when the panel is built. The button stays off
             // until UpdateFinished enables it.
@@ -130,6 +131,8 @@ namespace RalraRex.UserSettings.Panels
             if (_localeChanged)
             {
                 SharedStack.GlobalSettings.Settings.SetValue(SharedStack.GlobalSettings.Settings.SettingKey.winimo_ui_locale, languageSelector.SelectedItem.IetfLanguageTag);
+                _initialLocale = languageSelector.SelectedItem.IetfLanguageTag;
+                _localeChanged = false;
             }
 
             bool settingsChanged = false;

@@ -15,10 +15,9 @@ namespace RalraRex.UserSettings.Panels
             initText();
             // Labels are rebuilt whenever the locale changes, so the page follows the language
             // without reloading.
-            GetText.L.LocaleChanged += (s, e) =>
-            {
-                initText();
-            };
+            EventHandler localeChanged = (s, e) => initText();
+            GetText.L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => GetText.L.LocaleChanged -= localeChanged;
 
             powerSaveCheckBox.CheckedChanged += (s, e) => { ChangesMade = true; };
             idleBackupCheckBox.CheckedChanged += (s, e) => { ChangesMade = true; };

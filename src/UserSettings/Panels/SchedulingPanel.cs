@@ -17,7 +17,9 @@ namespace RalraRex.UserSettings.Panels
             foreach (Control c in fastTableLayoutPanel4.Controls) fastTableLayoutPanel4.SetColumnSpan(c, 1);
             initText();
             // Subscribed for the panel's lifetime so captions follow language changes.
-            L.LocaleChanged += (s, e) => { this.initText(); };
+            EventHandler localeChanged = (s, e) => initText();
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
             // Refreshes the advanced row's flow panel whenever this panel lays out.
             this.Layout += (s, e) => { this.fastFlowLayoutPanel1.PerformLayout(); };
             hourlyRadioButton.CheckedChanged += scheduleTypeChanged;
@@ -40,6 +42,7 @@ namespace RalraRex.UserSettings.Panels
                 }
             };
             Settings.HourlyBackupUpgraded += Settings_HourlyBackupUpgraded;
+            Disposed += (s, e) => Settings.HourlyBackupUpgraded -= Settings_HourlyBackupUpgraded;
         }
 
         System.String _currentScheduleType;

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 using SharedStack.GlobalSettings;
@@ -21,10 +22,9 @@ namespace RalraRex.UserSettings.Panels
 
             initText();
 
-            L.LocaleChanged += (s, e) =>
-            {
-                initText();
-            };
+            EventHandler localeChanged = (s, e) => initText();
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
 
 
                 // Selecting one radio button also unchecks the other, so one click raises two

@@ -26,10 +26,9 @@ namespace RalraRex.UserSettings.Panels
 
             initText();
 
-            L.LocaleChanged += (s, e) =>
-            {
-                initText();
-            };
+            EventHandler localeChanged = (s, e) => initText();
+            L.LocaleChanged += localeChanged;
+            Disposed += (s, e) => L.LocaleChanged -= localeChanged;
 
             
                 this.enableVSSCheckBox.CheckedChanged += (s, e) =>
@@ -120,7 +119,9 @@ namespace RalraRex.UserSettings.Panels
             }
             catch (Exception ex)
             {
-                
+                // ChangesMade stays set, so the dialog's close asks about the unsaved changes.
+                RalraRex.Utilities.Logger.logException(ex, RalraRex.Utilities.Logger.LogFile.Errors);
+                return;
             }
 
            
